@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Same pattern with a 7 s delay, 14 s lock in total.
+/// </summary>
+public class Blaffen4 : MonoBehaviour {
+
+	public bool ivePlayed;
+
+	// Use this for initialization
+	public virtual void Start () {
+	}
+	
+	public virtual void Update () {
+		if(Input.GetButtonDown("Fire1") && NewSpinnerB.imReady && !ivePlayed ){
+			StartCoroutine(PlayMeOnce());
+		}//IF
+	}//UODATE
+
+	/// <summary>
+	/// The 7 s + 7 s waits give the 14 s cycle.
+	/// </summary>
+	public virtual IEnumerator PlayMeOnce(){
+		ivePlayed = true;
+		yield return new WaitForSeconds(7);
+		audio.Play();
+		yield return new WaitForSeconds(7);
+		ivePlayed = false;
+	}
+}//CLASS

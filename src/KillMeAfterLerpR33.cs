@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class KillMeAfterLerpR33 : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // AudioSource volume clamps at 0, so ten steps of 0.1 take full volume to exactly 0, and
+        // then the object is destroyed.
+        if (LerpRoute33.killMe33)
+        {
+            this.audio.volume = this.audio.volume - 0.1f;
+        }
+        if (LerpRoute33.killMe33 && (double)this.audio.volume == 0)
+        {
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+}

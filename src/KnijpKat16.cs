@@ -1,0 +1,29 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class KnijpKat16 : MonoBehaviour
+{
+    public KnijpKat16()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Once the indusReady property on NewSpinnerB1 reads true, this object is destroyed; it is
+        // fetched by name at runtime, so a rename there breaks only at runtime.
+        if (RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(typeof(NewSpinnerB1), "indusReady")))
+            Object.Destroy((Object)((Component)this).gameObject);
+        // Fades in by 0.01 per frame while the spinner is above 450 and below 0.8 volume; any
+        // other frame fades out, so the rate depends on frame rate.
+        if (NewSpinnerB.speed > 450 && !(((Component)this).audio.volume >= 0.8f) && !NewSpinner.noMore)
+            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.01f;
+        else
+            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

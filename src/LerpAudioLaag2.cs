@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LerpAudioLaag2 : MonoBehaviour
+{
+    public bool notPlaying;
+
+    public LerpAudioLaag2() => this.notPlaying = true;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (Raycasting.emitThem && !PlaySoundOnLerp.isClose)
+        {
+            // notPlaying is never set back to true, so Play runs only once; later fades just
+            // change volume on the same source.
+            this.PlayTheAudio();
+            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+        }
+        else
+        {
+            // Returning at zero skips StopPlaying, so the volume crosses below 0.01 with one step
+            // left before Stop.
+            if (((Component)this).audio.volume <= 0.0)
+                return;
+            this.StopPlaying();
+            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+        }
+    }
+
+    public virtual void PlayTheAudio()
+    {
+        if (!this.notPlaying)
+            return;
+        ((Component)this).audio.Play();
+        this.notPlaying = false;
+    }
+
+    public virtual void StopPlaying()
+    {
+        // Stops only in the final fade step; for example at 0.005 volume the source stops, then
+        // volume drops to zero.
+        if (!(((Component)this).audio.volume >= 0.01f))
+            ((Component)this).audio.Stop();
+    }
+
+    public virtual void Main()
+    {
+    }
+}

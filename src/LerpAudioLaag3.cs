@@ -1,0 +1,53 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LerpAudioLaag3 : MonoBehaviour
+{
+    public bool notPlaying;
+
+    public LerpAudioLaag3() => this.notPlaying = true;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (Raycasting.emitThem && !PlaySoundOnLerp.isClose)
+        {
+            // notPlaying is never reset, so this layer starts playback only the first time
+            // emitThem holds.
+            this.PlayTheAudio();
+            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+        }
+        else
+        {
+            // At zero volume nothing happens; the source was already stopped on the way down.
+            if (((Component)this).audio.volume <= 0.0)
+                return;
+            this.StopPlaying();
+            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+        }
+    }
+
+    public virtual void PlayTheAudio()
+    {
+        if (!this.notPlaying)
+            return;
+        ((Component)this).audio.Play();
+        this.notPlaying = false;
+    }
+
+    public virtual void StopPlaying()
+    {
+        // Only the last fade step, below 0.01, stops the source, so the fade stays audible until
+        // then.
+        if (!(((Component)this).audio.volume >= 0.01f))
+            ((Component)this).audio.Stop();
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LerpAudioLaag4 : MonoBehaviour
+{
+    public bool notPlaying;
+
+    public LerpAudioLaag4() => this.notPlaying = true;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (Raycasting.emitThem && !PlaySoundOnLerp.isClose)
+        {
+            // Play is guarded by notPlaying, which is cleared once and never restored here.
+            this.PlayTheAudio();
+            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+        }
+        else
+        {
+            // Zero volume ends the fade; StopPlaying already ran on the step that crossed 0.01.
+            if (((Component)this).audio.volume <= 0.0)
+                return;
+            this.StopPlaying();
+            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+        }
+    }
+
+    public virtual void PlayTheAudio()
+    {
+        if (!this.notPlaying)
+            return;
+        ((Component)this).audio.Play();
+        this.notPlaying = false;
+    }
+
+    public virtual void StopPlaying()
+    {
+        // Stopping only below 0.01 lets the 0.01-per-frame fade finish before playback ends.
+        if (!(((Component)this).audio.volume >= 0.01f))
+            ((Component)this).audio.Stop();
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class NewSpinnerC : MonoBehaviour
+{
+    public float myScale;
+
+    public NewSpinnerC()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Mirrors the shared NewSpinnerB.scale. The y scale stays 0, so only the width follows it.
+        myScale = NewSpinnerB.scale;
+        ((Component) this).transform.localScale = new UnityEngine.Vector3(myScale, (float) 0, myScale);
+        // Fades by 0.01 per frame once NewSpinnerB.imReady is set.
+        if (NewSpinnerB.imReady)
+        {
+            float a = ((Component) this).renderer.material.color.a - 0.01f;
+            UnityEngine.Color b = ((Component) this).renderer.material.color;
+            float r;
+            b.a = r = a;
+            UnityEngine.Color t;
+            ((Component) this).renderer.material.color = t = b;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class PlayHarp03 : MonoBehaviour
+{
+    public AudioClip[] pianoSounds;
+    public AudioClip[] extraSounds;
+    public static bool iHavePLayed3 = false;
+
+    // Use this for initialization
+    public virtual void Start()
+    {
+        iHavePLayed3 = false;
+    }
+
+    // Update is called once per frame
+    public virtual void Update()
+    {
+        // This plays only after PlayHarp02. Under 70 a piano note plays, over 70 an extra sound,
+        // and at exactly 70 neither does.
+        if (Input.GetButtonDown("Fire1") && PlayHarp02.iHavePLayed2 == true && Counting.counter < 70)
+        {
+            audio.clip = pianoSounds[Random.Range(0, pianoSounds.Length)];
+            StartCoroutine(PlayMeLater());
+            StartCoroutine(Check());
+
+        }
+
+        if (Input.GetButtonDown("Fire1") && PlayHarp02.iHavePLayed2 == true && Counting.counter > 70)
+        {
+            audio.clip = extraSounds[Random.Range(0, extraSounds.Length)];
+            StartCoroutine(PlayMeLater());
+            StartCoroutine(Check());
+
+        }
+    }
+
+    public virtual IEnumerator PlayMeLater()
+    {
+        yield return new WaitForSeconds(1);
+
+        audio.Play();
+    }
+
+    public virtual IEnumerator Check()
+    {
+        // The one-frame wait keeps this same press from also triggering PlayHarp04. Then
+        // PlayHarp02's turn is cleared.
+        yield return null;
+
+
+        iHavePLayed3 = true;
+        PlayHarp02.iHavePLayed2 = false;
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ResponsBos6 : MonoBehaviour
+{
+    public AudioClip[] pianoSounds;
+
+    public static bool iHavePLayed6;
+
+    public void Start()
+    {
+        iHavePLayed6 = false;
+    }
+
+    public void Update()
+    {
+        if (Input.GetButtonDown("Fire1") && ResponsBos5.iHavePLayed5)
+        {
+            // Needs CountingTrees.counter below 1 and NewSpinnerB1.imReady1; otherwise ResponsBos5
+            // keeps the turn.
+            if (CountingTrees.counter < 1)
+            {
+                if (NewSpinnerB1.imReady1)
+                {
+                    audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
+                    StartCoroutine_Auto(PlayMeLater());
+                    StartCoroutine_Auto(Check());
+                }
+            }
+        }
+    }
+
+    public System.Collections.IEnumerator PlayMeLater()
+    {
+        yield return new WaitForSeconds(1);
+        audio.Play();
+    }
+
+    public System.Collections.IEnumerator Check()
+    {
+        // Waits a frame: GetButtonDown holds all frame, so ResponsBos7 could otherwise fire on
+        // this press too.
+        yield return null;
+        iHavePLayed6 = true;
+        ResponsBos5.iHavePLayed5 = false;
+    }
+}

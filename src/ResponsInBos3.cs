@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ResponsInBos3 : MonoBehaviour
+{
+    public AudioClip[] pianoSounds;
+
+    public static bool iHavePLayed3;
+
+    public void Start()
+    {
+        iHavePLayed3 = false;
+    }
+
+    public void Update()
+    {
+        if (Input.GetButtonDown("Fire1") && ResponsInBos2.iHavePLayed2)
+        {
+            // Sounds only while CountingTrees.counter is above 0 and below 44; otherwise
+            // ResponsInBos2 keeps the turn.
+            if (CountingTrees.counter < 44)
+            {
+                if (CountingTrees.counter > 0)
+                {
+                    audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
+                    StartCoroutine_Auto(PlayMeLater());
+                    StartCoroutine_Auto(Check());
+                }
+            }
+        }
+    }
+
+    public System.Collections.IEnumerator PlayMeLater()
+    {
+        yield return new WaitForSeconds(1);
+        audio.Play();
+    }
+
+    public System.Collections.IEnumerator Check()
+    {
+        // Waits a frame: GetButtonDown holds all frame, so ResponsInBos4 could otherwise fire on
+        // this press too.
+        yield return null;
+        iHavePLayed3 = true;
+        ResponsInBos2.iHavePLayed2 = false;
+    }
+}

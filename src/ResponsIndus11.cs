@@ -1,0 +1,42 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Answers a tap only after ResponsIndus10 has played and while the spinner state allows it.
+/// </summary>
+[System.Serializable]
+public class ResponsIndus11 : MonoBehaviour
+{
+    public AudioClip[] pianoSounds;
+    public static bool iHavePLayed11;
+
+    public virtual void Start()
+    {
+        iHavePLayed11 = false;
+    }
+
+    public virtual void Update()
+    {
+        if (Input.GetButtonDown("Fire1") && ResponsIndus10.iHavePLayed10 == true && !(Spinner1.letsGo1) && NewSpinnerB2.imReady2)
+        {
+            audio.clip = pianoSounds[Random.Range(0, pianoSounds.Length)];
+            StartCoroutine(PlayMeLater());
+
+            StartCoroutine(Check());
+        }
+    }
+
+    public virtual IEnumerator PlayMeLater()
+    {
+        yield return new WaitForSeconds(1);
+        audio.Play();
+    }
+
+    public virtual IEnumerator Check()
+    {
+        // Waiting a frame keeps the next player from firing on this same tap.
+        yield return 0;
+        iHavePLayed11 = true;
+        ResponsIndus10.iHavePLayed10 = false;
+    }
+}
