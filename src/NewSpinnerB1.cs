@@ -26,6 +26,9 @@ public static bool imOn1 ;
 [NonSerialized]
 public static bool imReady1 ;
 public float speedAmount ;
+// Other scripts read the third stage's flag and speed under these names.
+public static bool indusReady { get { return Spinner1.indusReady; } }
+public static int speed { get { return speed1; } }
 
 /// <summary>
 /// speedAmount starts at 40 and drops by 2 per click, so clicks add 40, 38, 36 and so on.

@@ -1,0 +1,53 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts on an empty stand-in scene with the scripts' static flags back at their
+/// first values, as a new start of the game would have them.
+/// </summary>
+public abstract class Scene : IDisposable
+{
+    protected Scene()
+    {
+        Host.Reset();
+        foreach (Type type in typeof(LerpRoute1).Assembly.GetTypes())
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!field.IsLiteral && !field.IsInitOnly)
+                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+            type.TypeInitializer?.Invoke(null, null);
+        }
+        CharacterMotor.noSpeed = CharacterMotor.itsDone = CharacterMotor.myGravity = false;
+    }
+
+    public void Dispose() { Host.Reset(); }
+
+    protected static GameObject Object(string name, float z = 0)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.position = new Vector3(0, 0, z);
+        return go;
+    }
+
+    protected static T Add<T>(string name, float z = 0) where T : Component { return Object(name, z).AddComponent<T>(); }
+
+    /// <summary>Moves the object to z and runs one frame there.</summary>
+    protected static void Step(GameObject go, float z)
+    {
+        go.transform.position = new Vector3(0, 0, z);
+        Host.Frame();
+    }
+
+    /// <summary>An object with an AudioSource at volume 1, playing.</summary>
+    protected static AudioSource Sound(string name, float length = 60)
+    {
+        AudioSource source = Add<AudioSource>(name);
+        source.clip = new AudioClip(name, length);
+        source.Play();
+        return source;
+    }
+}
