@@ -8,8 +8,7 @@ public class Spinner2Script2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		// This layer is gated on NewSpinner.noMore, unlike its siblings, which use noMore2.
-		if(NewSpinnerB2.speed2 > 50 && !(audio.volume >= 0.8f) && !NewSpinner.noMore){
+		if(NewSpinnerB2.speed2 > 50 && !(audio.volume >= 0.8f) && !NewSpinner2.noMore2){
 			audio.volume = audio.volume + 0.01f;
 		}
 		// The fading flag makes the fade-out start only once.

@@ -7,9 +7,8 @@ public class Spinner2Script9 : MonoBehaviour
 {
     public virtual void Update()
     {
-        // This copy has a higher threshold of 150 and checks NewSpinner.noMore, so it joins in
-        // later than scripts 7 and 8.
-        if (NewSpinnerB2.speed2 > 150 && this.audio.volume < 0.8f && !NewSpinner.noMore)
+        // This copy has a higher threshold of 150, so it joins in later than scripts 7 and 8.
+        if (NewSpinnerB2.speed2 > 150 && this.audio.volume < 0.8f && !NewSpinner2.noMore2)
         {
             this.audio.volume = this.audio.volume + 0.01f;
         }

@@ -35,6 +35,25 @@ public abstract class Scene : IDisposable
 
     protected static T Add<T>(string name, float z = 0) where T : Component { return Object(name, z).AddComponent<T>(); }
 
+    /// <summary>An object with a Renderer, then the script that fades it.</summary>
+    protected static T Part<T>(string name, float z = 0) where T : Component
+    {
+        GameObject go = Object(name, z);
+        go.AddComponent<Renderer>();
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>Presses and releases the button, then lets the given time pass.</summary>
+    protected static void Click(string button = "Fire1", float after = 0.3f)
+    {
+        Host.Press(button);
+        Host.Frame();
+        Host.Release(button);
+        Host.Run(after);
+    }
+
+    protected static float Alpha(Component c) { return c.renderer.material.color.a; }
+
     /// <summary>Moves the object to z and runs one frame there.</summary>
     protected static void Step(GameObject go, float z)
     {
@@ -42,12 +61,12 @@ public abstract class Scene : IDisposable
         Host.Frame();
     }
 
-    /// <summary>An object with an AudioSource at volume 1, playing.</summary>
-    protected static AudioSource Sound(string name, float length = 60)
+    /// <summary>An object with an AudioSource at volume 1, playing unless told not to.</summary>
+    protected static AudioSource Sound(string name, float length = 60, bool play = true)
     {
         AudioSource source = Add<AudioSource>(name);
         source.clip = new AudioClip(name, length);
-        source.Play();
+        if (play) source.Play();
         return source;
     }
 }
