@@ -11,7 +11,7 @@ public class JazzTingel_Focus_Script : MonoBehaviour
 
 	public bool dichtstbij;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		jazzTingelFocus.audio.volume = volumeAudio;
 	}

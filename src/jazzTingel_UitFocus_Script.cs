@@ -11,7 +11,7 @@ public class JazzTingel_UitFocus_Script : MonoBehaviour
 
 	public bool dichtstbij;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		deUitfocusJazzTingel.audio.volume = volumeAudio;
 	}

@@ -11,7 +11,7 @@ public class Kraangeluid_Focus_Script : MonoBehaviour
 
 	public bool dichtstbij;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		kraanGeluidFocus.audio.volume = volumeAudio;
 	}

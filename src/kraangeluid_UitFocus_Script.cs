@@ -9,7 +9,7 @@ public class Kraangeluid_UitFocus_Script : MonoBehaviour
 
 	public float volumeAudio = 1f;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		kraanGeluidUitFocus.audio.volume = volumeAudio;
 	}

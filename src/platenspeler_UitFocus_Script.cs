@@ -11,7 +11,7 @@ public class Platenspeler_UitFocus_Script : MonoBehaviour
 
 	public bool dichtstbij;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		plaatUitFocus.audio.volume = volumeAudio;
 	}

@@ -11,7 +11,7 @@ public class Platenspeler_Focus_Script : MonoBehaviour
 
 	public bool dichtstbij;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		platenSpelerFocus.audio.volume = volumeAudio;
 	}

@@ -55,7 +55,8 @@ public class ForestTests : Scene
         Host.Frame();
         Assert.True(tree.animation.IsPlaying("Down"));
         Assert.Equal(0, CountingTrees.counter);
-        Assert.Single(Host.Errors);
+        Assert.Contains("TreeDown", Assert.Single(Host.Errors));
+        Host.Errors.Clear();
         Host.Run(2.1f);
         Assert.False(tree);
     }

@@ -24,7 +24,13 @@ public abstract class Scene : IDisposable
         CharacterMotor.noSpeed = CharacterMotor.itsDone = CharacterMotor.myGravity = false;
     }
 
-    public void Dispose() { Host.Reset(); }
+    /// <summary>A script error that a test did not look for fails it.</summary>
+    public void Dispose()
+    {
+        string[] errors = Host.Errors.ToArray();
+        Host.Reset();
+        Assert.Empty(errors);
+    }
 
     protected static GameObject Object(string name, float z = 0)
     {

@@ -15,10 +15,13 @@ namespace UnityEngine
         internal static int frameCount;
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
+        /// <summary>What Debug.LogError logged, and the exceptions that scripts threw: like the
+        /// engine, the frame goes on with the next script.</summary>
+        public static readonly List<string> Errors = new List<string>();
+
         /// <summary>The level that Application.LoadLevel loaded last, or null.</summary>
         public static string LoadedLevel { get; internal set; }
         public static bool QuitCalled { get; internal set; }
-        public static readonly List<string> Errors = new List<string>();
 
         /// <summary>A GameObject kept out of the scene: its behaviours run only in its copies.</summary>
         public static GameObject Prefab(string name) { return new GameObject(name, false); }
@@ -118,7 +121,7 @@ namespace UnityEngine
         {
             MethodInfo m = FindMethod(b.GetType(), name, 0);
             try { return m?.Invoke(b, null); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { Debug.LogError(e.InnerException); return null; }
         }
 
         internal static MethodInfo FindMethod(Type type, string name, int parameters)

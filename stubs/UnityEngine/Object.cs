@@ -215,7 +215,9 @@ namespace UnityEngine
 
         internal void Step()
         {
-            if (!routine.MoveNext()) { done = true; return; }
+            try { done = !routine.MoveNext(); }
+            catch (Exception e) { Debug.LogError(e); done = true; }
+            if (done) return;
             yieldedFrame = Host.frameCount;
             object y = routine.Current;
             resumeAt = y is WaitForSeconds w ? Time.time + w.seconds : 0;
