@@ -143,11 +143,12 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Float ranges include both ends; int ranges leave out the upper one.</summary>
+    /// <summary>Float ranges include both ends; int ranges leave out the second bound, also when
+    /// it is the lower one.</summary>
     public static class Random
     {
         static readonly System.Random source = new System.Random();
         public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
-        public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
+        public static int Range(int min, int max) { return max == min ? min : max > min ? source.Next(min, max) : source.Next(max + 1, min + 1); }
     }
 }
