@@ -72,14 +72,14 @@ namespace UnityEngine
         public bool IsPlaying(string name) { return playing == name; }
     }
 
+    /// <summary>No particles are simulated, so Clear has none to remove.</summary>
     public sealed class ParticleSystem : Component
     {
         public float startSpeed = 5, startSize = 1;
         public bool isPlaying { get; private set; }
-        public int particleCount { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Clear() { particleCount = 0; }
+        public void Clear() { }
     }
 
     public sealed class ParticleEmitter : Component
