@@ -57,9 +57,8 @@ namespace UnityEngine
                 }
             Each(live, "FixedUpdate");
             Each(live, "Update");
-            coroutines.RemoveAll(co => co.OwnerGone);
             foreach (Coroutine co in coroutines.ToArray())
-                if (!co.OwnerGone && co.Ready) co.Step();
+                if (co.Ready) co.Step();
             coroutines.RemoveAll(co => co.done);
             Each(live, "LateUpdate");
             foreach (Object o in destroyQueue.ToArray())
