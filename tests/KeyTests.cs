@@ -108,8 +108,6 @@ public class KeyTests : Scene
         });
     }
 
-    static string[] Piano(params string[] names) { return names; }
-
     /// <summary>Clicks and returns the clips that sound at once.</summary>
     static string[] Press(AudioSource[] keys)
     {
@@ -124,14 +122,14 @@ public class KeyTests : Scene
     {
         Raycasting.myHight = 50000;
         AudioSource[] keys = PianoKeys();
-        for (int i = 1; i <= 8; i++) Assert.Equal(Piano("PlayPiano0" + i + " zomer"), Press(keys));
-        Assert.Equal(Piano("PlayPiano01 zomer", "PlayPiano09 zomer"), Press(keys));
+        for (int i = 1; i <= 8; i++) Assert.Equal(new[] { "PlayPiano0" + i + " zomer" }, Press(keys));
+        Assert.Equal(new[] { "PlayPiano01 zomer", "PlayPiano09 zomer" }, Press(keys));
         NewSpinnerB.imReady = true;
-        Assert.Equal(Piano("PlayPiano02 zee", "PlayPiano10 zee"), Press(keys));
+        Assert.Equal(new[] { "PlayPiano02 zee", "PlayPiano10 zee" }, Press(keys));
         NewSpinnerB2.imReady2 = true;
-        Assert.Equal(Piano("PlayPiano03 indus", "PlayPiano11 indus"), Press(keys));
-        Assert.Equal(Piano("PlayPiano04 indus", "PlayPiano12 indus"), Press(keys));
-        Assert.Equal(Piano("PlayPiano05 indus"), Press(keys));
+        Assert.Equal(new[] { "PlayPiano03 indus", "PlayPiano11 indus" }, Press(keys));
+        Assert.Equal(new[] { "PlayPiano04 indus", "PlayPiano12 indus" }, Press(keys));
+        Assert.Equal(new[] { "PlayPiano05 indus" }, Press(keys));
         CountingTrees.counter = 45;
         Assert.Empty(Press(keys));
     }
@@ -141,8 +139,8 @@ public class KeyTests : Scene
     {
         AudioSource[] keys = PianoKeys();
         Assert.Equal(Enumerable.Range(1, 8).Select(i => "PlayPiano0" + i + " indus"), Press(keys));
-        Assert.Equal(Piano("PlayPiano01 zomer", "PlayPiano09 zomer"), Press(keys));
-        Assert.Equal(Piano("PlayPiano02 zomer", "PlayPiano10 zomer"), Press(keys));
+        Assert.Equal(new[] { "PlayPiano01 zomer", "PlayPiano09 zomer" }, Press(keys));
+        Assert.Equal(new[] { "PlayPiano02 zomer", "PlayPiano10 zomer" }, Press(keys));
     }
 
     [Fact]
@@ -167,11 +165,11 @@ public class KeyTests : Scene
         Assert.Equal(13, Counting.counter);
         Counting.counter = 30;
         Click(after: 1.1f);
-        Assert.Equal(Piano("PlayHarp01 extra"), Playing(keys));
+        Assert.Equal(new[] { "PlayHarp01 extra" }, Playing(keys));
         Host.Run(0.5f);
         Counting.counter = 48;
         Click(after: 1.1f);
-        Assert.Equal(Piano("PlayHarp02"), Playing(keys));
+        Assert.Equal(new[] { "PlayHarp02" }, Playing(keys));
         Host.Run(0.5f);
         Counting.counter = 69;
         Click(after: 1.1f);
