@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Fades to a colour, loads the level behind it, fades back and removes itself. Its object
+/// Fades the screen to a colour, loads the level behind it, fades back and removes itself. Its object
 /// survives the load, so the fade goes on in the new scene.
 /// </summary>
 [System.Serializable]
@@ -18,6 +18,12 @@ public class LevelLoadFade : MonoBehaviour
 		fader.fadeColor = color;
 		fader.fadeColor.a = 0;
 		fader.StartCoroutine(fader.DoFade(level, fadeLength));
+	}
+
+	public virtual void OnGUI ()
+	{
+		GUI.color = fadeColor;
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), Texture2D.whiteTexture);
 	}
 
 	public virtual IEnumerator DoFade (string level, float fadeLength)

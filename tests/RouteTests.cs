@@ -90,12 +90,17 @@ public class RouteTests : Scene
         Host.Run(4.9f);
         Assert.Null(GameObject.Find("Fade"));
 
-        Host.Run(0.2f);
+        Host.Run(0.35f);
         LevelLoadFade fade = GameObject.Find("Fade").GetComponent<LevelLoadFade>();
-        Assert.InRange(fade.fadeColor.a, 0.01f, 0.99f);
+        var (rect, color) = Assert.Single(Host.Drawn);
+        Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), rect);
+        Assert.Equal((1f, 1f, 1f), (color.r, color.g, color.b));
+        Assert.InRange(color.a, 0.4f, 0.6f);
         Assert.Null(Host.LoadedLevel);
 
-        Host.Run(0.5f);
+        while (Host.LoadedLevel == null) Host.Frame();
+        Assert.Equal(1f, Assert.Single(Host.Drawn).color.a);
+        Host.Run(0.2f);
         Assert.Equal("Einde", Host.LoadedLevel);
         Assert.Null(GameObject.Find("Player"));
         Assert.False(last);
@@ -105,5 +110,6 @@ public class RouteTests : Scene
 
         Host.Run(0.6f);
         Assert.False(fade);
+        Assert.Empty(Host.Drawn);
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the engine's sound, render, animation, particle and light components: plain
-// models that keep what the scripts in src/ set and read. Nothing is heard or drawn.
+// Stand-in for the engine's sound, render, animation, particle and light components and its GUI:
+// plain models that keep what the scripts in src/ set and read. Nothing is heard or drawn.
 namespace UnityEngine
 {
     public sealed class AudioClip : Object
@@ -42,6 +42,20 @@ namespace UnityEngine
         public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
         public float GetFloat(string propertyName) { return floats.TryGetValue(propertyName, out float v) ? v : 0; }
         internal Material Copy() { var m = new Material(name) { color = color }; foreach (var p in floats) m.floats[p.Key] = p.Value; return m; }
+    }
+
+    public class Texture : Object { }
+
+    public sealed class Texture2D : Texture
+    {
+        public static Texture2D whiteTexture { get; } = new Texture2D { name = "White" };
+    }
+
+    /// <summary>Each draw is kept, with its rect and the colour set at the time, in Host.Drawn.</summary>
+    public static class GUI
+    {
+        public static Color color = Color.white;
+        public static void DrawTexture(Rect position, Texture image) { Host.Drawn.Add((position, color)); }
     }
 
     public static class RenderSettings

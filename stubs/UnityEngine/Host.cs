@@ -19,6 +19,9 @@ namespace UnityEngine
         /// engine, the frame goes on with the next script.</summary>
         public static readonly List<string> Errors = new List<string>();
 
+        /// <summary>What GUI.DrawTexture drew in the last frame's OnGUI: the rect and colour of each draw.</summary>
+        public static readonly List<(Rect rect, Color color)> Drawn = new List<(Rect, Color)>();
+
         /// <summary>The level that Application.LoadLevel loaded last, or null.</summary>
         public static string LoadedLevel { get; internal set; }
         public static bool QuitCalled { get; internal set; }
@@ -37,7 +40,7 @@ namespace UnityEngine
             for (float end = Time.time + seconds - frame / 2; Time.time < end;) Frame(frame);
         }
 
-        /// <summary>One frame: time, FixedUpdate, Update, coroutines, LateUpdate, then the destroyed go.</summary>
+        /// <summary>One frame: time, FixedUpdate, Update, coroutines, LateUpdate, OnGUI, then the destroyed go.</summary>
         public static void Frame(float seconds = 1 / 60f)
         {
             frameCount++;
@@ -61,6 +64,9 @@ namespace UnityEngine
                 if (co.Ready) co.Step();
             coroutines.RemoveAll(co => co.done);
             Each(live, "LateUpdate");
+            Drawn.Clear();
+            GUI.color = Color.white;
+            Each(live, "OnGUI");
             foreach (Object o in destroyQueue.ToArray())
             {
                 o.destroyed = true;
@@ -79,6 +85,8 @@ namespace UnityEngine
             coroutines.Clear();
             destroyQueue.Clear();
             Errors.Clear();
+            Drawn.Clear();
+            GUI.color = Color.white;
             frameCount = 0;
             Time.time = Time.deltaTime = 0;
             Input.Clear();

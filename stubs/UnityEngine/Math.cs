@@ -1,4 +1,4 @@
-// Stand-in for the engine's maths types (Vector3, Quaternion, Color, Mathf, Random): real maths,
+// Stand-in for the engine's maths types (Vector3, Quaternion, Color, Rect, Mathf, Random): real maths,
 // only the members that the scripts in src/ use. Euler angles turn Z, then X, then Y.
 using System;
 
@@ -122,6 +122,12 @@ namespace UnityEngine
 
         public static Color white { get { return new Color(1, 1, 1, 1); } }
         public static Color red { get { return new Color(1, 0, 0, 1); } }
+    }
+
+    public struct Rect
+    {
+        public float x, y, width, height;
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
     }
 
     public static class Mathf

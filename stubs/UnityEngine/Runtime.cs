@@ -45,6 +45,8 @@ namespace UnityEngine
     public static class Screen
     {
         public static bool showCursor = true;
+        public static int width { get { return 1024; } }
+        public static int height { get { return 768; } }
     }
 
     public static class Debug
