@@ -31,7 +31,7 @@ public static bool indusReady { get { return Spinner1.indusReady; } }
 public static int speed { get { return speed1; } }
 
 /// <summary>
-/// speedAmount starts at 40 and drops by 2 per click, so clicks add 40, 38, 36 and so on.
+/// speedAmount starts at 40 and drops by 2 per click while above 5, so clicks add 40, 38, ... 6, then 4.
 /// </summary>
 public virtual void  Start () {
 Color startColor = renderer.material.color;
@@ -81,7 +81,7 @@ public virtual void  Update () {
 		if ((dist < 10 & Input.GetButtonDown("Fire1") & !Spinner1.indusReady & imOn1))
 		{
 		speed1 = (int)(speed1 + speedAmount);
-		speedAmount -= 2;
+		if (!(speedAmount <= 5)) speedAmount -= 2;
 		
 		up1 = true;
 		StartCoroutine(UpIsNoLongerTrue());
@@ -92,7 +92,7 @@ public virtual void  Update () {
 		{
 		StartCoroutine(ScaleMeUp());
 		speed1 = (int)(speed1 + speedAmount);
-		speedAmount -= 2;
+		if (!(speedAmount <= 5)) speedAmount -= 2;
 		timer = 0;
 		}
 	

@@ -59,9 +59,9 @@ public class NewSpinnerB2 : MonoBehaviour {
 					// Before zeeReady, a click adds speedAmount and pulses up2 so Spinner2 grows.
 					if(!Spinner2.zeeReady && imOn2){
 						speed2 = (int)(speed2 + speedAmount);
-						// Each click gives 2 less than the last: 40, 38, 36, and so on, going
-						// negative after 20 clicks.
-						speedAmount -= 2;
+						// Each click gives 2 less than the last: 40, 38, ... 6, then 4 for every
+						// later click.
+						if(!(speedAmount <= 5)) speedAmount -= 2;
 						up2 = true;
 						StartCoroutine_Auto(UpIsNoLongerTrue());
 						timer = 0;
@@ -75,7 +75,7 @@ public class NewSpinnerB2 : MonoBehaviour {
 					if(Spinner2.zeeReady && speed2 < 900){
 						StartCoroutine_Auto(ScaleMeUp());
 						speed2 = (int)(speed2 + speedAmount);
-						speedAmount -= 2;
+						if(!(speedAmount <= 5)) speedAmount -= 2;
 						timer = 0;
 					}
 				}

@@ -171,15 +171,23 @@ public class SpinnerRuleTests : Scene
     }
 
     [Fact]
-    public void EachClickAddsTwoLessThanTheLastTheFirstStageStopsAtFourTheSeaGoesBelowZero()
+    public void EachClickAddsTwoLessThanTheLastDownToFourSoInAllThreeStagesManyClicksReachTheTopLayer()
     {
         Spinner(3);
         NewSpinnerB2 sea = Part<NewSpinnerB2>("Sea spinner");
-        sea.playerDist = GameObject.Find("Player").transform;
-        NewSpinnerB.imOn = NewSpinnerB2.imOn2 = NewSpinnerB.imReady = true;
-        for (int click = 0; click < 22; click++) Click();
-        Assert.Equal(40 + 38 + 36 + 34 + 32 + 30 + 28 + 26 + 24 + 22 + 20 + 18 + 16 + 14 + 12 + 10 + 8 + 6 + 4 * 4, NewSpinnerB.speed);
-        Assert.Equal(-4, sea.speedAmount);
+        NewSpinnerB1 industry = Part<NewSpinnerB1>("Industry spinner");
+        sea.playerDist = industry.playerDist = GameObject.Find("Player").transform;
+        AudioSource seaTop = Sound("Sea top layer"), industryTop = Sound("Industry top layer");
+        seaTop.volume = industryTop.volume = 0;
+        seaTop.gameObject.AddComponent<Spinner2Script16>();
+        industryTop.gameObject.AddComponent<Spinner1Audio16>();
+        NewSpinnerB.imOn = NewSpinnerB2.imOn2 = NewSpinnerB1.imOn1 = true;
+        NewSpinnerB.imReady = NewSpinnerB2.imReady2 = true;
+        for (int click = 0; click < 35; click++) Click();
+        int speed = 40 + 38 + 36 + 34 + 32 + 30 + 28 + 26 + 24 + 22 + 20 + 18 + 16 + 14 + 12 + 10 + 8 + 6 + 17 * 4;
+        Assert.Equal((speed, speed, speed), (NewSpinnerB.speed, NewSpinnerB2.speed2, NewSpinnerB1.speed1));
+        Assert.Equal(4, sea.speedAmount);
+        Assert.True(seaTop.volume > 0.1f && industryTop.volume > 0.1f);
     }
 
     [Fact]
