@@ -86,7 +86,6 @@ namespace UnityEngine
             destroyQueue.Clear();
             Errors.Clear();
             Drawn.Clear();
-            GUI.color = Color.white;
             frameCount = 0;
             Time.time = Time.deltaTime = 0;
             Input.Clear();
