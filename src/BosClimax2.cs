@@ -40,16 +40,14 @@ public class BosClimax2 : MonoBehaviour {
 		if (CountingTrees.counter > 10 && two && !playing){
 			audio.clip = track2;
 			audio.Play();
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			playing = true;
 			two = false;
 		}
 		
 		if (CountingTrees.counter > 22 && three){
-			// The string form of StopCoroutine only stops coroutines started by name; these were
-			// started with an IEnumerator.
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			three = false;
 		}
 		
@@ -59,13 +57,13 @@ public class BosClimax2 : MonoBehaviour {
 			StopCoroutine("FadeOutSound");
 			audio.clip = track4;
 			audio.Play();
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			four = false;
 		}
 		
 		if (CountingTrees.counter > 44 && five){
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			five = false;
 		}
 	}//UPDATE

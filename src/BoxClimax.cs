@@ -41,14 +41,14 @@ public class BoxClimax : MonoBehaviour {
 		if (NewSpinnerB1.imReady1 && one && !playing){
 			audio.clip = track1;
 			audio.Play();
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			playing = true;
 			one = false;
 		}
 		
 		if (CountingTrees.counter > 10 && two){
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			two = false;
 		}
 		
@@ -56,7 +56,7 @@ public class BoxClimax : MonoBehaviour {
 			StopCoroutine("FadeOutSound");
 			audio.clip = track3;
 			audio.Play();
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			three = false;
 		}
 		
@@ -64,7 +64,7 @@ public class BoxClimax : MonoBehaviour {
 		
 		if (CountingTrees.counter > 35 && four){
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			four = false;
 		}
 		
@@ -72,14 +72,14 @@ public class BoxClimax : MonoBehaviour {
 			StopCoroutine("FadeOutSound");
 			audio.clip = track5;
 			audio.Play();
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			five = false;
 		}
 		
 		// Fires at 46 or more, the value that the skip script sets directly.
 		if (CountingTrees.counter > 45 && end){
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			end = false;
 		}
 	}//UPDATE

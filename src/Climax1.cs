@@ -82,7 +82,7 @@ public class Climax1 : MonoBehaviour
 					audio.clip = track1;
 					audio.Play();
 					audio.time = Climax3.myAudioTime;
-					StartCoroutine(FadeInSound());
+					StartCoroutine("FadeInSound");
 					playing = true;
 					one = false;
 				}
@@ -93,7 +93,7 @@ public class Climax1 : MonoBehaviour
 			if (two)
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 				two = false;
 			}
 		}
@@ -105,7 +105,7 @@ public class Climax1 : MonoBehaviour
 				audio.clip = track3;
 				audio.Play();
 				audio.time = Climax3.myAudioTime;
-				StartCoroutine(FadeInSound());
+				StartCoroutine("FadeInSound");
 				three = false;
 			}
 		}
@@ -114,7 +114,7 @@ public class Climax1 : MonoBehaviour
 			if (four)
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 				four = false;
 			}
 		}
@@ -126,7 +126,7 @@ public class Climax1 : MonoBehaviour
 				audio.clip = track5;
 				audio.Play();
 				audio.time = Climax3.myAudioTime;
-				StartCoroutine(FadeInSound());
+				StartCoroutine("FadeInSound");
 				five = false;
 			}
 		}
@@ -135,7 +135,7 @@ public class Climax1 : MonoBehaviour
 			if (six)
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 				six = false;
 			}
 		}
@@ -147,7 +147,7 @@ public class Climax1 : MonoBehaviour
 				audio.clip = track7;
 				audio.Play();
 				audio.time = Climax3.myAudioTime;
-				StartCoroutine(FadeInSound());
+				StartCoroutine("FadeInSound");
 				seven = false;
 			}
 		}
@@ -156,7 +156,7 @@ public class Climax1 : MonoBehaviour
 			if (eight)
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 				eight = false;
 			}
 		}
@@ -168,7 +168,7 @@ public class Climax1 : MonoBehaviour
 				audio.clip = track9;
 				audio.Play();
 				audio.time = Climax3.myAudioTime;
-				StartCoroutine(FadeInSound());
+				StartCoroutine("FadeInSound");
 				nine = false;
 			}
 		}
@@ -177,7 +177,7 @@ public class Climax1 : MonoBehaviour
 			if (ten)
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 				ten = false;
 			}
 		}

@@ -57,7 +57,7 @@ public class Climax2 : MonoBehaviour
 			this.audio.Play();
 			// Seeks to Climax3's position so each new clip stays in time with the base track.
 			this.audio.time = Climax3.myAudioTime;
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			playing = true;
 			two = false;
 		}
@@ -65,7 +65,7 @@ public class Climax2 : MonoBehaviour
 		if (LerpRoute30.nearMe30 && three)
 		{
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			three = false;
 		}
 		
@@ -75,14 +75,14 @@ public class Climax2 : MonoBehaviour
 			this.audio.clip = track4;
 			this.audio.Play();
 			this.audio.time = Climax3.myAudioTime;
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			four = false;
 		}
 		
 		if (LerpRoute40.nearMe40 && five)
 		{
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			five = false;
 		}
 		
@@ -92,14 +92,14 @@ public class Climax2 : MonoBehaviour
 			this.audio.clip = track6;
 			this.audio.Play();
 			this.audio.time = Climax3.myAudioTime;
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			six = false;
 		}
 		
 		if (LerpRoute51.nearMe51 && seven)
 		{
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			seven = false;
 		}
 		
@@ -109,14 +109,14 @@ public class Climax2 : MonoBehaviour
 			this.audio.clip = track8;
 			this.audio.Play();
 			this.audio.time = Climax3.myAudioTime;
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			eight = false;
 		}
 		
 		if (LerpRoute64.nearMe64 && nine)
 		{
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			nine = false;
 		}
 
@@ -128,7 +128,7 @@ public class Climax2 : MonoBehaviour
 			this.audio.Play();
 			this.audio.loop = false;
 			this.audio.time = Climax3.myAudioTime;
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			ten = false;
 		}
 	}

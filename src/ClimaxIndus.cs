@@ -31,14 +31,14 @@ public class ClimaxIndus : MonoBehaviour
 			this.audio.Play();
 			// Seeks to the base track's position so this layer lines up with it.
 			this.audio.time = Climax3.myAudioTime;
-			StartCoroutine(FadeInSound());
+			StartCoroutine("FadeInSound");
 			seven = false;
 		}
 		
 		if (LerpRoute75.nearMe75 && eight)
 		{
 			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeOutSound());
+			StartCoroutine("FadeOutSound");
 			eight = false;
 		}
 	}

@@ -12,14 +12,14 @@ public class EmitParticles2 : MonoBehaviour {
 		particleEmitter.emit = false;
 	}
 	public virtual void Update() {
-		// The cast truncates, so a distance of 5.9 gives 5, which neither Fire1 branch accepts.
+		// The cast truncates, so a distance of 5.9 gives 5, which the far Fire1 branch takes.
 		dist = (int)Vector3.Distance(playerDist.position, transform.position);
 		// This starts a new coroutine every frame while the count exceeds 45, so imGood becomes
 		// true 16 seconds after the first such frame.
 		if (CountingTrees.counter > 45) {
 			StartCoroutine(WaitForFifteenSeconds());
 		}
-		if (Input.GetButtonDown("Fire1") && dist > 5 &&done==false && imGood) {
+		if (Input.GetButtonDown("Fire1") && dist >= 5 &&done==false && imGood) {
 			StartCoroutine(OneBurst());
 		}
 		if (Input.GetButtonDown("Fire1") && dist < 5&&imGood) {

@@ -16,8 +16,8 @@ public class LerpAudioLaag2 : MonoBehaviour
     {
         if (Raycasting.emitThem && !PlaySoundOnLerp.isClose)
         {
-            // notPlaying is never set back to true, so Play runs only once; later fades just
-            // change volume on the same source.
+            // notPlaying is set back to true when the fade-out stops the source, so the next emit
+            // plays it again.
             this.PlayTheAudio();
             ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
         }
@@ -45,7 +45,10 @@ public class LerpAudioLaag2 : MonoBehaviour
         // Stops only in the final fade step; for example at 0.005 volume the source stops, then
         // volume drops to zero.
         if (!(((Component)this).audio.volume >= 0.01f))
+        {
             ((Component)this).audio.Stop();
+            this.notPlaying = true;
+        }
     }
 
     public virtual void Main()

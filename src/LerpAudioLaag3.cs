@@ -16,8 +16,8 @@ public class LerpAudioLaag3 : MonoBehaviour
     {
         if (Raycasting.emitThem && !PlaySoundOnLerp.isClose)
         {
-            // notPlaying is never reset, so this layer starts playback only the first time
-            // emitThem holds.
+            // notPlaying is reset when the fade-out stops the source, so each emit after a full
+            // fade-out starts playback again.
             this.PlayTheAudio();
             ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
         }
@@ -44,7 +44,10 @@ public class LerpAudioLaag3 : MonoBehaviour
         // Only the last fade step, below 0.01, stops the source, so the fade stays audible until
         // then.
         if (!(((Component)this).audio.volume >= 0.01f))
+        {
             ((Component)this).audio.Stop();
+            this.notPlaying = true;
+        }
     }
 
     public virtual void Main()

@@ -16,7 +16,7 @@ public class LerpAudioLaag4 : MonoBehaviour
     {
         if (Raycasting.emitThem && !PlaySoundOnLerp.isClose)
         {
-            // Play is guarded by notPlaying, which is cleared once and never restored here.
+            // Play is guarded by notPlaying, which StopPlaying restores once the source stops.
             this.PlayTheAudio();
             ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
         }
@@ -42,7 +42,10 @@ public class LerpAudioLaag4 : MonoBehaviour
     {
         // Stopping only below 0.01 lets the 0.01-per-frame fade finish before playback ends.
         if (!(((Component)this).audio.volume >= 0.01f))
+        {
             ((Component)this).audio.Stop();
+            this.notPlaying = true;
+        }
     }
 
     public virtual void Main()

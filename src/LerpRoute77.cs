@@ -31,8 +31,8 @@ public class LerpRoute77 : MonoBehaviour
 			Instantiate (createLerpz, transform.position, transform.rotation);
 			spawned = true;
 		}
-		// Reaching within 5 units also starts the timed change to the ending scene.
-		if (dist < 5)
+		// Reaching within 5 units also starts the timed change to the ending scene, once.
+		if (dist < 5 && !nearMe77)
 		{
 			nearMe77 = true;
 			StartCoroutine (ChangeScene());

@@ -10,6 +10,7 @@ public class PlaneetBol : MonoBehaviour
     public static bool animationPlaying;
     public static bool switchBackground;
     public bool visable;
+    public bool changingScene;
     //------------------end_declarationOfVars-------------------//
 
     //------------------main_functions-------------------//
@@ -52,7 +53,8 @@ public class PlaneetBol : MonoBehaviour
 
         
 
-        // While the static flag is set, a new FadeMeOut coroutine starts every frame.
+        // While the static flag is set, a new FadeMeOut coroutine starts every frame; only the first
+        // to finish its wait asks for the scene change.
         if (animationPlaying)
             StartCoroutine_Auto(FadeMeOut());
     }
@@ -85,14 +87,16 @@ public class PlaneetBol : MonoBehaviour
             color.a = alpha;
             renderer.material.color = color;
          
-            StartCoroutine_Auto(ChangeScene());
+            if (!changingScene)
+                StartCoroutine_Auto(ChangeScene());
+            changingScene = true;
 	    
         }
     }
 
     public virtual IEnumerator ChangeScene()
     {
-        // The level loads fifteen seconds after a fade step, so at least twenty-two seconds after
+        // The level loads fifteen seconds after the first fade step, so twenty-two seconds after
         // animationPlaying is set.
         yield return new WaitForSeconds(15);
         	LevelLoadFade.FadeAndLoadLevel("Einde", Color.white, .5f);

@@ -36,10 +36,10 @@ public class PlayPiano01 : MonoBehaviour {
 			StartCoroutine(Check ());
 		}
 		
-		// && binds tighter than ||, so a click at height 47590 or lower picks indus regardless of
-		// the chain, and oneTime then allows that path once.
-		if (Input.GetButtonDown("Fire1") && PlayPiano08.iHavePLayed8 && NewSpinnerB2.imReady2 == true && 
-		    CountingTrees.counter < 45 || Raycasting.myHight <= 47590 && Input.GetButtonDown("Fire1") && oneTime == false){
+		// In its turn, a click at height 47590 or lower picks indus once, whatever the stage;
+		// oneTime then closes that path.
+		if (Input.GetButtonDown("Fire1") && PlayPiano08.iHavePLayed8 && (NewSpinnerB2.imReady2 == true && 
+		    CountingTrees.counter < 45 || Raycasting.myHight <= 47590 && Input.GetButtonDown("Fire1") && oneTime == false)){
 			audio.clip = indusAudio;
 			audio.Play ();
 			if (Raycasting.myHight <= 47590) oneTime = true;

@@ -28,10 +28,9 @@ public class PlayPiano02: MonoBehaviour {
 			StartCoroutine(Check ());
 		}
 		
-		// With && before ||, a click at height 47590 or less plays indus out of turn until oneTime
-		// is set.
-		if (Input.GetButtonDown("Fire1") && PlayPiano01.iHavePLayed == true && 
-		    NewSpinnerB2.imReady2 == true && CountingTrees.counter < 45 || Raycasting.myHight <= 47590 && Input.GetButtonDown("Fire1") && oneTime == false){
+		// In its turn, a click at height 47590 or less plays indus until oneTime is set.
+		if (Input.GetButtonDown("Fire1") && PlayPiano01.iHavePLayed == true && (
+		    NewSpinnerB2.imReady2 == true && CountingTrees.counter < 45 || Raycasting.myHight <= 47590 && Input.GetButtonDown("Fire1") && oneTime == false)){
 			audio.clip = indusAudio;
 			audio.Play ();
 			if (Raycasting.myHight <= 47590) oneTime = true;

@@ -28,10 +28,9 @@ public class PlayPiano03: MonoBehaviour {
 		}
 		
 
-		// && groups before ||, so a click at height 47590 or below selects indus outside the chain
-		// until oneTime is set.
-		if (Input.GetButtonDown("Fire1") && PlayPiano02.iHavePLayed2 == true && 
-		    NewSpinnerB2.imReady2 == true && CountingTrees.counter < 45 || Raycasting.myHight <= 47590 && Input.GetButtonDown("Fire1") && oneTime == false){
+		// In its turn, a click at height 47590 or below selects indus until oneTime is set.
+		if (Input.GetButtonDown("Fire1") && PlayPiano02.iHavePLayed2 == true && (
+		    NewSpinnerB2.imReady2 == true && CountingTrees.counter < 45 || Raycasting.myHight <= 47590 && Input.GetButtonDown("Fire1") && oneTime == false)){
 			audio.clip = indusAudio;
 			audio.Play ();
 			if (Raycasting.myHight <= 47590) oneTime = true;

@@ -29,7 +29,7 @@ public class PlayPiano04 : MonoBehaviour {
 			audio.Play();
 			StartCoroutine(Check());
 		}
-		if (Input.GetButtonDown("Fire1") && PlayPiano03.iHavePLayed3 && NewSpinnerB2.imReady2 && CountingTrees.counter < 45 || Raycasting.myHight <= 44590 && Input.GetButtonDown("Fire1") && oneTime == false) {
+		if (Input.GetButtonDown("Fire1") && PlayPiano03.iHavePLayed3 && (NewSpinnerB2.imReady2 && CountingTrees.counter < 45 || Raycasting.myHight <= 44590 && Input.GetButtonDown("Fire1") && oneTime == false)) {
 			audio.clip = indusAudio;
 			audio.Play();
 			// Once this is set, the altitude branch fires at most once for this key.

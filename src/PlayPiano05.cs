@@ -29,7 +29,7 @@ public class PlayPiano05 : MonoBehaviour {
 			audio.Play();
 			StartCoroutine(Check());
 		}
-		if (Input.GetButtonDown("Fire1") && PlayPiano04.iHavePLayed4 && NewSpinnerB2.imReady2 && CountingTrees.counter < 45 || Raycasting.myHight <= 44590 && Input.GetButtonDown("Fire1") && oneTime == false) {
+		if (Input.GetButtonDown("Fire1") && PlayPiano04.iHavePLayed4 && (NewSpinnerB2.imReady2 && CountingTrees.counter < 45 || Raycasting.myHight <= 44590 && Input.GetButtonDown("Fire1") && oneTime == false)) {
 			audio.clip = indusAudio;
 			audio.Play();
 			// Once this is set, the altitude branch fires at most once for this key.

@@ -28,7 +28,7 @@ public class PlayPiano08 : MonoBehaviour {
 			audio.Play();
 			StartCoroutine(Check());
 		}
-		if (Input.GetButtonDown("Fire1") && PlayPiano07.iHavePLayed7 && NewSpinnerB2.imReady2 && CountingTrees.counter < 45 || Raycasting.myHight <= 44590 && Input.GetButtonDown("Fire1") && oneTime == false) {
+		if (Input.GetButtonDown("Fire1") && PlayPiano07.iHavePLayed7 && (NewSpinnerB2.imReady2 && CountingTrees.counter < 45 || Raycasting.myHight <= 44590 && Input.GetButtonDown("Fire1") && oneTime == false)) {
 			audio.clip = indusAudio;
 			audio.Play();
 			// Once this is set, the altitude branch fires at most once for this key.

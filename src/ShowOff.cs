@@ -335,6 +335,6 @@ public class MagnetScript : MonoBehaviour
 	public virtual void OnDrawGizmosSelected() {
 		// Display the explosion radius when selected
 		Gizmos.color = Color.red;
-		Gizmos.DrawWireSphere (transform.position, FieldRadius);
+		Gizmos.DrawWireSphere (transform.position + FieldPosition, FieldRadius);
 	}
 }

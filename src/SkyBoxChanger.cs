@@ -116,11 +116,11 @@ public class SkyBoxChanger : MonoBehaviour {
 	}//MF
 
 	public virtual IEnumerator BackToBlack (){
-		// Each call lowers the blend by a single step after 15 s.
+		// Each call lowers the blend by a single step after 15 s, down to 0.
 		yield return new WaitForSeconds(15f);
 		currentSkybox = drieNaarVier;
 		RenderSettings.skybox = drieNaarVier;
-		blend = blend - 0.01f;
+		blend = Mathf.Clamp01(blend - 0.01f);
 	}//MF
 
 	public virtual IEnumerator SwitchMe(){

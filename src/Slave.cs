@@ -27,7 +27,7 @@ public class Slave : MonoBehaviour
 
         pos = offsetPos + master.position;
         // Applies only master's rotation change since Start to this object's starting rotation.
-        rot = Quaternion.Inverse(masterRot) * master.rotation * startRot;
+        rot = master.rotation * Quaternion.Inverse(masterRot) * startRot;
 
         // Fraction of the gap closed per frame; with delay 0.6 at 60 fps about 0.028.
         float lerp = Time.deltaTime / delay;

@@ -11,13 +11,13 @@ public class GeluidUitfaden_Script : MonoBehaviour
 	{
 		if (Input.GetButtonDown("Fire1"))
 		{
-			StopCoroutine("FadeOutSound");
-			StartCoroutine(FadeOutSound());
+			StopCoroutine("FadeInSound");
+			StartCoroutine("FadeOutSound");
 		}
 		if (Input.GetButtonUp("Fire1"))
 		{
-			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeInSound());
+			StopCoroutine("FadeOutSound");
+			StartCoroutine("FadeInSound");
 		}
 	}
 

@@ -22,13 +22,13 @@ public class Kraangeluid_UitFocus_Script : MonoBehaviour
 	{
 		if (Input.GetButtonDown("Fire1"))
 		{
-			StopCoroutine("FadeOutSound");
-			StartCoroutine(FadeOutSound());
+			StopCoroutine("FadeInSound");
+			StartCoroutine("FadeOutSound");
 		}
 		if (Input.GetButtonUp("Fire1"))
 		{
-			StopCoroutine("FadeInSound");
-			StartCoroutine(FadeInSound());
+			StopCoroutine("FadeOutSound");
+			StartCoroutine("FadeInSound");
 		}
 	}
 

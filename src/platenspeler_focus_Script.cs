@@ -22,18 +22,20 @@ public class Platenspeler_Focus_Script : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		WieIsHetDichtstBij();
+		// The source nearest at the press keeps the focus until the release.
+		if (Input.GetButtonDown("Fire1"))
+			WieIsHetDichtstBij();
 		if (dichtstbij)
 		{
 			if (Input.GetButtonDown("Fire1"))
 			{
 				StopCoroutine("FadeOutSound");
-				StartCoroutine(FadeInSound());
+				StartCoroutine("FadeInSound");
 			}
 			if (Input.GetButtonUp("Fire1"))
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 			}
 		}
 	}

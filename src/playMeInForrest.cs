@@ -42,7 +42,7 @@ public class PlayMeInForrest : MonoBehaviour
 			{
 				StopCoroutine("FadeOutSound");
 				audio.Play();
-				StartCoroutine(FadeInSound());
+				StartCoroutine("FadeInSound");
 				four = false;
 			}
 		}
@@ -51,7 +51,7 @@ public class PlayMeInForrest : MonoBehaviour
 			if (five)
 			{
 				StopCoroutine("FadeInSound");
-				StartCoroutine(FadeOutSound());
+				StartCoroutine("FadeOutSound");
 				five = false;
 			}
 		}

@@ -57,6 +57,8 @@ public class SkyTests : Scene
         Host.Run(20);
         Assert.Equal("drieNaarVier", RenderSettings.skybox.name);
         Assert.True(sky.blend < 1);
+        Host.Run(15);
+        Assert.Equal(0, sky.blend);
     }
 
     [Fact]
@@ -94,7 +96,6 @@ public class EndingTests : Scene
         Host.Run(16);
         Assert.Equal("Einde", Host.LoadedLevel);
         Assert.False(planet);
-        Host.Run(2);
         Assert.Null(GameObject.Find("Fade"));
     }
 
@@ -196,11 +197,12 @@ public class SceneryTests : Scene
         LookAtPlayer watcher = Add<LookAtPlayer>("Watcher");
         watcher.smooth = false;
         GameObject master = Object("Master", 0);
+        master.transform.rotation = Quaternion.Euler(0, 0, 90);
         Slave slave = Add<Slave>("Slave", 2);
         slave.master = master.transform;
         Host.Frame();
         master.transform.position = new Vector3(0, 0, 10);
-        master.transform.rotation = Quaternion.Euler(0, 90, 0);
+        master.transform.rotation = Quaternion.Euler(0, 90, 0) * Quaternion.Euler(0, 0, 90);
         Host.Run(5);
         Assert.Equal(0, looker.transform.eulerAngles.y, 1);
         Assert.Equal(90, watcher.transform.eulerAngles.y, 1);

@@ -69,10 +69,12 @@ public class FlightTests : Scene
         emitter.start = Object("Trail start", 0).transform;
         emitter.end = Object("Trail end", 10).transform;
         emitter.speedA = emitter.speedB = 1;
-        AudioSource wind = Sound("Wind", play: false), hum = Sound("Hum", play: false);
-        wind.volume = hum.volume = 0;
+        AudioSource wind = Sound("Wind", play: false), hum = Sound("Hum", play: false), hum3 = Sound("Hum 3", play: false), hum4 = Sound("Hum 4", play: false);
+        wind.volume = hum.volume = hum3.volume = hum4.volume = 0;
         wind.gameObject.AddComponent<LerpAudioLaag1>().lurpwind = new[] { new AudioClip("wind", 60) };
         hum.gameObject.AddComponent<LerpAudioLaag2>();
+        hum3.gameObject.AddComponent<LerpAudioLaag3>();
+        hum4.gameObject.AddComponent<LerpAudioLaag4>();
         MagnetScript magnet = Add<MagnetScript>("Magnet", 20);
         magnet.player = player.transform;
         magnet.FieldRadius = 10;
@@ -105,7 +107,12 @@ public class FlightTests : Scene
         Host.Run(2);
         Assert.Equal(0, wind.volume);
         Assert.Equal(0, hum.volume);
-        Assert.False(hum.isPlaying);
+        Assert.False(hum.isPlaying || hum3.isPlaying || hum4.isPlaying);
+
+        PlaySoundOnLerp.isClose = false;
+        Host.Press("Fire1");
+        Host.Run(1);
+        Assert.True(hum.isPlaying && hum3.isPlaying && hum4.isPlaying);
     }
 
     [Fact]
@@ -242,5 +249,19 @@ public class RouteMusicTests : Scene
         Host.Run(2);
         Assert.Equal(0, indus.volume);
         Assert.False(layer.seven || layer.eight);
+    }
+
+    [Fact]
+    public void Marker75ReachedWhileTheIndustryLayerFadesInStopsTheFadeIn()
+    {
+        Sound("Climax 3", 600).gameObject.AddComponent<Climax3>();
+        AudioSource indus = Layer<ClimaxIndus>("Indus", out ClimaxIndus layer);
+        layer.track7 = new AudioClip("track7", 600);
+        LerpRoute55.nearMe55 = true;
+        Host.Run(0.5f);
+        LerpRoute75.nearMe75 = true;
+        Host.Frame();
+        Falls(indus, 2);
+        Assert.Equal(0, indus.volume);
     }
 }

@@ -166,6 +166,21 @@ public class ForestTests : Scene
     }
 
     [Fact]
+    public void ACountThatPassesAThresholdWhileTheForestMusicFadesInStopsTheFadeIn()
+    {
+        AudioSource first = Sound("Climax 1", play: false);
+        BoxClimax box = first.gameObject.AddComponent<BoxClimax>();
+        box.myMusic1 = first.gameObject;
+        box.track1 = new AudioClip("track1", 600);
+        NewSpinnerB1.imReady1 = true;
+        Host.Run(2);
+        CountingTrees.counter = 11;
+        Host.Frame();
+        Falls(first, 7);
+        Assert.Equal(0, first.volume);
+    }
+
+    [Fact]
     public void TheOtherForestSoundsStartFadeAndEndAtTheirCountsAndFlags()
     {
         AudioSource forest = Sound("In the forest", play: false), atmosphere = Sound("Atmosphere"), sea = Sound("Sea", play: false), bos = Sound("Forest");

@@ -135,11 +135,12 @@ public class KeyTests : Scene
     }
 
     [Fact]
-    public void BelowTheirHeightThePianoKeysOneToEightSoundTheirIndusClipOnceThenTakeTurns()
+    public void BelowTheirHeightThePianoKeysOneToEightSoundTheirIndusClipOnceInTheirTurn()
     {
         AudioSource[] keys = PianoKeys();
-        Assert.Equal(Enumerable.Range(1, 8).Select(i => "PlayPiano0" + i + " indus"), Press(keys));
-        Assert.Equal(new[] { "PlayPiano01 zomer", "PlayPiano09 zomer" }, Press(keys));
+        Assert.Equal(new[] { "PlayPiano01 zomer" }, Press(keys));
+        for (int i = 2; i <= 8; i++) Assert.Equal(new[] { "PlayPiano0" + i + " indus" }, Press(keys));
+        Assert.Equal(new[] { "PlayPiano01 indus", "PlayPiano09 zomer" }, Press(keys));
         Assert.Equal(new[] { "PlayPiano02 zomer", "PlayPiano10 zomer" }, Press(keys));
     }
 

@@ -86,6 +86,7 @@ public class RouteTests : Scene
         LerpRoute77 last = Add<LerpRoute77>("LerpRoute77", 50);
         last.player = player.transform;
         Step(player, 47);
+        Step(player, 46);
         Step(player, 40);
         Host.Run(4.9f);
         Assert.Null(GameObject.Find("Fade"));

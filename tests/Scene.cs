@@ -67,6 +67,17 @@ public abstract class Scene : IDisposable
         Host.Frame();
     }
 
+    /// <summary>Runs frames for the given time and checks that the volume never rises.</summary>
+    protected static void Falls(AudioSource source, float seconds)
+    {
+        for (float end = Time.time + seconds; Time.time < end;)
+        {
+            float before = source.volume;
+            Host.Frame();
+            Assert.True(source.volume <= before, "the volume rose from " + before + " to " + source.volume);
+        }
+    }
+
     /// <summary>An object with an AudioSource at volume 1, playing unless told not to.</summary>
     protected static AudioSource Sound(string name, float length = 60, bool play = true)
     {

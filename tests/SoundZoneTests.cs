@@ -14,7 +14,7 @@ public class FocusTests : Scene
     [Fact]
     public void HoldingFire1FadesTheNearestSoundInAndTheOthersDownAndReleasingTurnsItBack()
     {
-        Add<GetDistanceScript>("Player", 9);
+        GameObject player = Add<GetDistanceScript>("Player", 9).gameObject;
         AudioSource jazzOut = Tagged("JazzTingel_UitFocus", 10), kraanOut = Tagged("KraanGeluid_UitFocus", 20), plaatOut = Tagged("PlatenspelerUF", 30);
         AudioSource jazz = Sound("JazzTingel_Focus"), kraan = Sound("KraanGeluid_Focus"), plaat = Sound("Platenspeler_Focus");
         jazz.gameObject.AddComponent<JazzTingel_Focus_Script>().jazzTingelFocus = jazz.gameObject;
@@ -38,12 +38,25 @@ public class FocusTests : Scene
         Host.Run(4);
         Assert.Equal(new[] { 0.1f, 0.1f, 0.1f }, new[] { jazzOut.volume, kraanOut.volume, plaatOut.volume });
 
+        player.transform.position = new Vector3(0, 0, 19);
+        Host.Frame();
         Host.Release("Fire1");
         Host.Run(4.5f);
         Assert.Equal(new[] { 1f, 1f, 1f }, new[] { jazzOut.volume, kraanOut.volume, plaatOut.volume });
         Assert.InRange(jazz.volume, 0.1f, 0.9f);
+        Assert.Equal(0, kraan.volume);
         Host.Run(4);
         Assert.Equal(0, jazz.volume);
+
+        Host.Press("Fire1");
+        Host.Run(3);
+        Host.Release("Fire1");
+        Host.Run(0.5f);
+        Host.Press("Fire1");
+        Host.Run(3.5f);
+        Assert.Equal(new[] { 1f, 1f, 1f }, new[] { jazzOut.volume, kraanOut.volume, plaatOut.volume });
+        Host.Run(5.5f);
+        Assert.Equal(new[] { 1f, 0.1f, 0.1f, 0.1f }, new[] { kraan.volume, jazzOut.volume, kraanOut.volume, plaatOut.volume });
     }
 
     [Fact]
@@ -66,7 +79,10 @@ public class FocusTests : Scene
     {
         AudioSource wind = Sound("Wind");
         GeluidUitfaden_Script fader = Add<GeluidUitfaden_Script>("Fader");
-        Click(after: 7);
+        Host.Press("Fire1");
+        Host.Run(3);
+        Host.Release("Fire1");
+        Host.Run(7);
         Assert.Single(Host.Errors);
         Host.Errors.Clear();
         fader.mijnGeluid = wind.gameObject;
@@ -75,6 +91,8 @@ public class FocusTests : Scene
         Assert.Equal(0, wind.volume);
         Host.Release("Fire1");
         Host.Run(6);
+        Assert.Equal(0.8f, wind.volume);
+        Click(after: 7);
         Assert.Equal(0.8f, wind.volume);
     }
 

@@ -195,14 +195,26 @@ namespace UnityEngine
         }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
-        /// <summary>Stops only routines started by name; src/ starts none that way.</summary>
-        public void StopCoroutine(string methodName) { }
+        /// <summary>Starts this behaviour's routine of that name, so that StopCoroutine(name) can stop it.</summary>
+        public Coroutine StartCoroutine(string methodName)
+        {
+            Coroutine co = StartCoroutine((IEnumerator)Host.FindMethod(GetType(), methodName, 0).Invoke(this, null));
+            co.methodName = methodName;
+            return co;
+        }
+
+        /// <summary>Stops only this behaviour's routines that StartCoroutine(string) started under that name.</summary>
+        public void StopCoroutine(string methodName)
+        {
+            foreach (Coroutine co in Host.coroutines) if (co.owner == this && co.methodName == methodName) co.done = true;
+        }
     }
 
     public sealed class Coroutine : YieldInstruction
     {
-        readonly MonoBehaviour owner;
+        internal readonly MonoBehaviour owner;
         readonly IEnumerator routine;
+        internal string methodName;
         internal bool done;
         float resumeAt;
         int yieldedFrame;
@@ -210,7 +222,7 @@ namespace UnityEngine
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; this.routine = routine; }
 
-        internal bool Ready { get { return Host.frameCount > yieldedFrame && Time.time >= resumeAt && (waitingOn == null || waitingOn.done); } }
+        internal bool Ready { get { return !done && Host.frameCount > yieldedFrame && Time.time >= resumeAt && (waitingOn == null || waitingOn.done); } }
         internal bool OwnerGone { get { return !owner; } }
 
         internal void Step()
