@@ -183,14 +183,6 @@ public class FlightTests : Scene
 
 public class RouteMusicTests : Scene
 {
-    static AudioSource Layer<T>(string name, out T script) where T : Component
-    {
-        AudioSource source = Sound(name, 600, play: false);
-        script = source.gameObject.AddComponent<T>();
-        ((dynamic)script).myMusic1 = source.gameObject;
-        return source;
-    }
-
     [Fact]
     public void TheRouteMusicFadesInAndOutAtItsMarkersInStepWithClimax3()
     {

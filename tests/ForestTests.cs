@@ -168,9 +168,7 @@ public class ForestTests : Scene
     [Fact]
     public void ACountThatPassesAThresholdWhileTheForestMusicFadesInStopsTheFadeIn()
     {
-        AudioSource first = Sound("Climax 1", play: false);
-        BoxClimax box = first.gameObject.AddComponent<BoxClimax>();
-        box.myMusic1 = first.gameObject;
+        AudioSource first = Layer<BoxClimax>("Climax 1", out BoxClimax box);
         box.track1 = new AudioClip("track1", 600);
         NewSpinnerB1.imReady1 = true;
         Host.Run(2);

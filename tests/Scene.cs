@@ -67,6 +67,15 @@ public abstract class Scene : IDisposable
         Host.Frame();
     }
 
+    /// <summary>A music layer: a silent source with the script, whose myMusic1 is its own object.</summary>
+    protected static AudioSource Layer<T>(string name, out T script) where T : Component
+    {
+        AudioSource source = Sound(name, 600, play: false);
+        script = source.gameObject.AddComponent<T>();
+        ((dynamic)script).myMusic1 = source.gameObject;
+        return source;
+    }
+
     /// <summary>Runs frames for the given time and checks that the volume never rises.</summary>
     protected static void Falls(AudioSource source, float seconds)
     {
