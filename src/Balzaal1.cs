@@ -54,7 +54,7 @@ public class Balzaal1 : MonoBehaviour
 			var i = 99;
 			while (i > 0)
 			{
-				balZaal1.audio.volume = (float)i * 0.01f;
+				balZaal1.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.1f);
 				i--;
 			}

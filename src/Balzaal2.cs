@@ -43,7 +43,7 @@ public class Balzaal2 : MonoBehaviour
 			var i = 1;
 			while (i < 99)
 			{
-				balZaal2.audio.volume = (float)i * 0.01f;
+				balZaal2.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.1f);
 				i++;
 			}

@@ -188,7 +188,7 @@ public class Climax1 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeOutSound()
 	{
-		if ((bool)myMusic1)
+		if (myMusic1)
 		{
 			int i = 99;
 			while (i > 0)
@@ -203,7 +203,7 @@ public class Climax1 : MonoBehaviour
 
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)myMusic1)
+		if (myMusic1)
 		{
 			int i = 1;
 			while (i < 99)

@@ -144,7 +144,7 @@ public class Climax2 : MonoBehaviour
 			var i = 99;
 			while (i > 0)
 			{
-				myMusic2.audio.volume = (float)i * 0.01f;
+				myMusic2.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.015f);
 				i--;
 			}
@@ -163,7 +163,7 @@ public class Climax2 : MonoBehaviour
 			var i = 1;
 			while (i < 99)
 			{
-				myMusic2.audio.volume = (float)i * 0.01f;
+				myMusic2.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.015f);
 				i++;
 			}

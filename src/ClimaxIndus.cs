@@ -53,7 +53,7 @@ public class ClimaxIndus : MonoBehaviour
 			var i = 99;
 			while (i > 0)
 			{
-				myMusic1.audio.volume = (float)i * 0.01f;
+				myMusic1.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.015f);
 				i--;
 			}
@@ -69,7 +69,7 @@ public class ClimaxIndus : MonoBehaviour
 			var i = 1;
 			while (i < 99)
 			{
-				myMusic1.audio.volume = (float)i * 0.01f;
+				myMusic1.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.015f);
 				i++;
 			}

@@ -12,7 +12,7 @@ public class CorsairRotator : MonoBehaviour
     /// Scaling by deltaTime makes this 300 degrees per second around local X, independent of frame
     /// rate.
     /// </summary>
-    public virtual void Update() => ((Component)this).transform.Rotate(Time.deltaTime * this.speed, 0.0f, 0.0f);
+    public virtual void Update() => transform.Rotate(Time.deltaTime * this.speed, 0.0f, 0.0f);
 
     public virtual void Main()
     {

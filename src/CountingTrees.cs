@@ -15,6 +15,6 @@ public class CountingTrees : MonoBehaviour {
 	
 	public virtual void Update () {
 	
-		display = (float) counter;
+		display = counter;
 	}
 }//CLASS

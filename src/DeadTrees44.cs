@@ -40,7 +40,7 @@ public class DeadTrees44 : MonoBehaviour
         for (int i = 1; i < 99; i++)
         {
             audio.volume = (float)(i * 0.05);
-            yield return new WaitForSeconds((float)0.5);
+            yield return new WaitForSeconds(0.5f);
         }
         audio.volume = 1;
     }

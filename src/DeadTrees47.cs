@@ -48,13 +48,13 @@ public class DeadTrees47 : MonoBehaviour
     public virtual System.Collections.IEnumerator FadeMeIn()
     {
         // Only aftermath's volume is faded. If it is unassigned, nothing changes.
-        if ((bool)aftermath)
+        if (aftermath)
         {
             // Steps of 0.01 every 0.015 seconds give roughly 1.5 seconds to full volume.
             for (int i = 1; i < 99; i++)
             {
                 aftermath.audio.volume = (float)(i * 0.01);
-                yield return new WaitForSeconds((float)0.015);
+                yield return new WaitForSeconds(0.015f);
             }
             aftermath.audio.volume = 1;
         }
@@ -62,13 +62,13 @@ public class DeadTrees47 : MonoBehaviour
 
     public virtual System.Collections.IEnumerator FadeMeOut()
     {
-        if ((bool)aftermath)
+        if (aftermath)
         {
             // Starts at 0.99 and goes down to 0.01 over about 1.5 seconds, then sets exactly 0.
             for (int i = 99; i > 0; i--)
             {
                 aftermath.audio.volume = (float)(i * 0.01);
-                yield return new WaitForSeconds((float)0.015);
+                yield return new WaitForSeconds(0.015f);
             }
             aftermath.audio.volume = 0;
         }

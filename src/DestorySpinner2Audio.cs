@@ -18,8 +18,8 @@ public class DestorySpinner2Audio : MonoBehaviour
 
     public virtual System.Collections.IEnumerator DestroyMe()
     {
-        yield return new WaitForSeconds((float) 8);
-        UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) this).gameObject);
+        yield return new WaitForSeconds(8);
+        UnityEngine.Object.Destroy(gameObject);
     }
 
     public virtual void Main()

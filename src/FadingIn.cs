@@ -34,7 +34,7 @@ public class FadingIn : MonoBehaviour
 			var i = 1;
 			while (i < 99)
 			{
-				welkeZone.audio.volume = (float)i * 0.01f;
+				welkeZone.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.1f);
 				i++;
 			}

@@ -30,7 +30,7 @@ public class FadingOut : MonoBehaviour
 			var i = 99;
 			while (i > 0)
 			{
-				cruise2b.audio.volume = (float)i * 0.01f;
+				cruise2b.audio.volume = i * 0.01f;
 				// 99 steps of 0.25 s make this a slow fade of about 25 s.
 				yield return new WaitForSeconds(0.25f);
 				i--;

@@ -29,7 +29,7 @@ public class FadingOutAll : MonoBehaviour
 			var i = 99;
 			while (i > 0)
 			{
-				cruiseAudio.audio.volume = (float)i * 0.01f;
+				cruiseAudio.audio.volume = i * 0.01f;
 				yield return new WaitForSeconds(0.1f);
 				i--;
 			}

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR1 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute14.killMe14 && (double)this.audio.volume == 0)
+        if (LerpRoute14.killMe14 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

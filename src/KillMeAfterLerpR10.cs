@@ -16,7 +16,7 @@ public class KillMeAfterLerpR10 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute10.killMe10 && (double)this.audio.volume == 0)
+        if (LerpRoute10.killMe10 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR11 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute22.killMe22 && (double)this.audio.volume == 0)
+        if (LerpRoute22.killMe22 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

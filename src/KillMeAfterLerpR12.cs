@@ -16,7 +16,7 @@ public class KillMeAfterLerpR12 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute12.killMe12 && (double)this.audio.volume == 0)
+        if (LerpRoute12.killMe12 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR13 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute20.killMe20 && (double)this.audio.volume == 0)
+        if (LerpRoute20.killMe20 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

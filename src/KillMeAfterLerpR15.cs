@@ -16,7 +16,7 @@ public class KillMeAfterLerpR15 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute15.killMe15 && (double)this.audio.volume == 0)
+        if (LerpRoute15.killMe15 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

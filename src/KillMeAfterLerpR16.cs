@@ -16,7 +16,7 @@ public class KillMeAfterLerpR16 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute25.killMe25 && (double)this.audio.volume == 0)
+        if (LerpRoute25.killMe25 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR17 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute17.killMe17 && (double)this.audio.volume == 0)
+        if (LerpRoute17.killMe17 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR18 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute18.killMe18 && (double)this.audio.volume == 0)
+        if (LerpRoute18.killMe18 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

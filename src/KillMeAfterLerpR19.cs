@@ -16,7 +16,7 @@ public class KillMeAfterLerpR19 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute19.killMe19 && (double)this.audio.volume == 0)
+        if (LerpRoute19.killMe19 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

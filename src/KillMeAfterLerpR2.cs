@@ -16,7 +16,7 @@ public class KillMeAfterLerpR2 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute2.killMe2 && (double)this.audio.volume == 0)
+        if (LerpRoute2.killMe2 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

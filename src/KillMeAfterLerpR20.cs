@@ -16,7 +16,7 @@ public class KillMeAfterLerpR20 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute24.killMe24 && (double)this.audio.volume == 0)
+        if (LerpRoute24.killMe24 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR21 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute21.killMe21 && (double)this.audio.volume == 0)
+        if (LerpRoute21.killMe21 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

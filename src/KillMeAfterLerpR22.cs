@@ -16,7 +16,7 @@ public class KillMeAfterLerpR22 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute31.killMe31 && (double)this.audio.volume == 0)
+        if (LerpRoute31.killMe31 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

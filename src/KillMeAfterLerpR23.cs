@@ -16,7 +16,7 @@ public class KillMeAfterLerpR23 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute23.killMe23 && (double)this.audio.volume == 0)
+        if (LerpRoute23.killMe23 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR24 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute28.killMe28 && (double)this.audio.volume == 0)
+        if (LerpRoute28.killMe28 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

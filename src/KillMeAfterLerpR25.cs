@@ -16,7 +16,7 @@ public class KillMeAfterLerpR25 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute34.killMe34 && (double)this.audio.volume == 0)
+        if (LerpRoute34.killMe34 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

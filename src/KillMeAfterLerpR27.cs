@@ -16,7 +16,7 @@ public class KillMeAfterLerpR27 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute27.killMe27 && (double)this.audio.volume == 0)
+        if (LerpRoute27.killMe27 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR29 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute29.killMe29 && (double)this.audio.volume == 0)
+        if (LerpRoute29.killMe29 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

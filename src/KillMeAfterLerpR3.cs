@@ -16,7 +16,7 @@ public class KillMeAfterLerpR3 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute5.killMe5 && (double)this.audio.volume == 0)
+        if (LerpRoute5.killMe5 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

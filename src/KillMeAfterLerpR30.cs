@@ -16,7 +16,7 @@ public class KillMeAfterLerpR30 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute32.killMe32 && (double)this.audio.volume == 0)
+        if (LerpRoute32.killMe32 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

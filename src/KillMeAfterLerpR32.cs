@@ -16,7 +16,7 @@ public class KillMeAfterLerpR32 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute35.killMe35 && (double)this.audio.volume == 0)
+        if (LerpRoute35.killMe35 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR33 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute33.killMe33 && (double)this.audio.volume == 0)
+        if (LerpRoute33.killMe33 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

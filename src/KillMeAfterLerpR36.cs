@@ -16,7 +16,7 @@ public class KillMeAfterLerpR36 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute36.killMe36 && (double)this.audio.volume == 0)
+        if (LerpRoute36.killMe36 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

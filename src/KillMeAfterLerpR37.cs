@@ -16,7 +16,7 @@ public class KillMeAfterLerpR37 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute37.killMe37 && (double)this.audio.volume == 0)
+        if (LerpRoute37.killMe37 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

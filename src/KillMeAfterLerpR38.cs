@@ -16,7 +16,7 @@ public class KillMeAfterLerpR38 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute42.killMe42 && (double)this.audio.volume == 0)
+        if (LerpRoute42.killMe42 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

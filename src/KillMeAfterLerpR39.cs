@@ -16,7 +16,7 @@ public class KillMeAfterLerpR39 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute39.killMe39 && (double)this.audio.volume == 0)
+        if (LerpRoute39.killMe39 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR4 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute4.killMe4 && (double)this.audio.volume == 0)
+        if (LerpRoute4.killMe4 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

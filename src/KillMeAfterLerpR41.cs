@@ -16,7 +16,7 @@ public class KillMeAfterLerpR41 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute41.killMe41 && (double)this.audio.volume == 0)
+        if (LerpRoute41.killMe41 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR42 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute44.killMe44 && (double)this.audio.volume == 0)
+        if (LerpRoute44.killMe44 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

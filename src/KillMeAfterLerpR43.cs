@@ -16,7 +16,7 @@ public class KillMeAfterLerpR43 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute43.killMe43 && (double)this.audio.volume == 0)
+        if (LerpRoute43.killMe43 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -16,7 +16,7 @@ public class KillMeAfterLerpR44 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute49.killMe49 && (double)this.audio.volume == 0)
+        if (LerpRoute49.killMe49 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

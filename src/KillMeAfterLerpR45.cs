@@ -16,7 +16,7 @@ public class KillMeAfterLerpR45 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute45.killMe45 && (double)this.audio.volume == 0)
+        if (LerpRoute45.killMe45 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

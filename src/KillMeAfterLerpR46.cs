@@ -16,7 +16,7 @@ public class KillMeAfterLerpR46 : MonoBehaviour
         {
             this.audio.volume = this.audio.volume - 0.1f;
         }
-        if (LerpRoute46.killMe46 && (double)this.audio.volume == 0)
+        if (LerpRoute46.killMe46 && this.audio.volume == 0)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

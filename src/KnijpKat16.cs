@@ -14,13 +14,13 @@ public class KnijpKat16 : MonoBehaviour
         // Once the indusReady property on NewSpinnerB1 reads true, this object is destroyed; it is
         // fetched by name at runtime, so a rename there breaks only at runtime.
         if (RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(typeof(NewSpinnerB1), "indusReady")))
-            Object.Destroy((Object)((Component)this).gameObject);
+            Object.Destroy(gameObject);
         // Fades in by 0.01 per frame while the spinner is above 450 and below 0.8 volume; any
         // other frame fades out, so the rate depends on frame rate.
-        if (NewSpinnerB.speed > 450 && !(((Component)this).audio.volume >= 0.8f) && !NewSpinner.noMore)
-            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.01f;
+        if (NewSpinnerB.speed > 450 && !(audio.volume >= 0.8f) && !NewSpinner.noMore)
+            audio.volume = audio.volume + 0.01f;
         else
-            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+            audio.volume = audio.volume - 0.01f;
     }
 
     public virtual void Main()

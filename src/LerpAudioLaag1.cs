@@ -24,11 +24,11 @@ public class LerpAudioLaag1 : MonoBehaviour
             this.PickAudioSample();
             // Rises 0.1 per frame, reaching full volume in about ten frames, while the fade-out at
             // 0.01 takes about a hundred.
-            if (!(((Component)this).audio.volume >= 1.0f))
-                ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+            if (!(audio.volume >= 1.0f))
+                audio.volume = audio.volume + 0.1f;
         }
-        if (PlaySoundOnLerp.isClose && !(((Component)this).audio.volume <= 0.0f))
-            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+        if (PlaySoundOnLerp.isClose && !(audio.volume <= 0.0f))
+            audio.volume = audio.volume - 0.01f;
         // Releasing Fire2 re-arms PickAudioSample so the next emit chooses a new clip.
         if (Input.GetButtonUp("Fire2"))
             this.audioSamplePicked = false;
@@ -39,8 +39,8 @@ public class LerpAudioLaag1 : MonoBehaviour
         if (this.audioSamplePicked)
             return;
         this.audioSamplePicked = true;
-        ((Component)this).audio.clip = this.lurpwind[UnityEngine.Random.Range(0, this.lurpwind.Length)];
-        ((Component)this).audio.Play();
+        audio.clip = this.lurpwind[UnityEngine.Random.Range(0, this.lurpwind.Length)];
+        audio.Play();
     }
 
     public virtual void Main()

@@ -19,16 +19,16 @@ public class LerpAudioLaag2 : MonoBehaviour
             // notPlaying is set back to true when the fade-out stops the source, so the next emit
             // plays it again.
             this.PlayTheAudio();
-            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+            audio.volume = audio.volume + 0.1f;
         }
         else
         {
             // Returning at zero skips StopPlaying, so the volume crosses below 0.01 with one step
             // left before Stop.
-            if (((Component)this).audio.volume <= 0.0)
+            if (audio.volume <= 0.0)
                 return;
             this.StopPlaying();
-            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+            audio.volume = audio.volume - 0.01f;
         }
     }
 
@@ -36,7 +36,7 @@ public class LerpAudioLaag2 : MonoBehaviour
     {
         if (!this.notPlaying)
             return;
-        ((Component)this).audio.Play();
+        audio.Play();
         this.notPlaying = false;
     }
 
@@ -44,9 +44,9 @@ public class LerpAudioLaag2 : MonoBehaviour
     {
         // Stops only in the final fade step; for example at 0.005 volume the source stops, then
         // volume drops to zero.
-        if (!(((Component)this).audio.volume >= 0.01f))
+        if (!(audio.volume >= 0.01f))
         {
-            ((Component)this).audio.Stop();
+            audio.Stop();
             this.notPlaying = true;
         }
     }

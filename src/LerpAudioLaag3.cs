@@ -19,15 +19,15 @@ public class LerpAudioLaag3 : MonoBehaviour
             // notPlaying is reset when the fade-out stops the source, so each emit after a full
             // fade-out starts playback again.
             this.PlayTheAudio();
-            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+            audio.volume = audio.volume + 0.1f;
         }
         else
         {
             // At zero volume nothing happens; the source was already stopped on the way down.
-            if (((Component)this).audio.volume <= 0.0)
+            if (audio.volume <= 0.0)
                 return;
             this.StopPlaying();
-            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+            audio.volume = audio.volume - 0.01f;
         }
     }
 
@@ -35,7 +35,7 @@ public class LerpAudioLaag3 : MonoBehaviour
     {
         if (!this.notPlaying)
             return;
-        ((Component)this).audio.Play();
+        audio.Play();
         this.notPlaying = false;
     }
 
@@ -43,9 +43,9 @@ public class LerpAudioLaag3 : MonoBehaviour
     {
         // Only the last fade step, below 0.01, stops the source, so the fade stays audible until
         // then.
-        if (!(((Component)this).audio.volume >= 0.01f))
+        if (!(audio.volume >= 0.01f))
         {
-            ((Component)this).audio.Stop();
+            audio.Stop();
             this.notPlaying = true;
         }
     }

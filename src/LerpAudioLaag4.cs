@@ -18,15 +18,15 @@ public class LerpAudioLaag4 : MonoBehaviour
         {
             // Play is guarded by notPlaying, which StopPlaying restores once the source stops.
             this.PlayTheAudio();
-            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+            audio.volume = audio.volume + 0.1f;
         }
         else
         {
             // Zero volume ends the fade; StopPlaying already ran on the step that crossed 0.01.
-            if (((Component)this).audio.volume <= 0.0)
+            if (audio.volume <= 0.0)
                 return;
             this.StopPlaying();
-            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+            audio.volume = audio.volume - 0.01f;
         }
     }
 
@@ -34,16 +34,16 @@ public class LerpAudioLaag4 : MonoBehaviour
     {
         if (!this.notPlaying)
             return;
-        ((Component)this).audio.Play();
+        audio.Play();
         this.notPlaying = false;
     }
 
     public virtual void StopPlaying()
     {
         // Stopping only below 0.01 lets the 0.01-per-frame fade finish before playback ends.
-        if (!(((Component)this).audio.volume >= 0.01f))
+        if (!(audio.volume >= 0.01f))
         {
-            ((Component)this).audio.Stop();
+            audio.Stop();
             this.notPlaying = true;
         }
     }

@@ -21,10 +21,10 @@ public class LerpAudioLaag5 : MonoBehaviour
         {
             // One clip is chosen per Fire2 press; the flag is cleared when the button is released.
             this.PickAudioSample();
-            ((Component)this).audio.volume = ((Component)this).audio.volume + 0.1f;
+            audio.volume = audio.volume + 0.1f;
         }
-        else if (!(((Component)this).audio.volume <= 0.0f))
-            ((Component)this).audio.volume = ((Component)this).audio.volume - 0.01f;
+        else if (!(audio.volume <= 0.0f))
+            audio.volume = audio.volume - 0.01f;
         // Clearing on release means holding Fire2 keeps the same clip across emits.
         if (Input.GetButtonUp("Fire2"))
             this.audioSamplePicked = false;
@@ -35,8 +35,8 @@ public class LerpAudioLaag5 : MonoBehaviour
         if (this.audioSamplePicked)
             return;
         this.audioSamplePicked = true;
-        ((Component)this).audio.clip = this.lurpmystic[UnityEngine.Random.Range(0, this.lurpmystic.Length)];
-        ((Component)this).audio.Play();
+        audio.clip = this.lurpmystic[UnityEngine.Random.Range(0, this.lurpmystic.Length)];
+        audio.Play();
     }
 
     public virtual void Main()

@@ -29,7 +29,7 @@ public class LookAtPlayer : MonoBehaviour
  
     public virtual void Start() {
         // Freezing rotation keeps physics from turning the body against the scripted rotation.
-        if((bool)rigidbody)
+        if(rigidbody)
             rigidbody.freezeRotation = true;
     }
 
@@ -42,7 +42,7 @@ public class LookAtPlayer : MonoBehaviour
             found = true;
         }
         Transform target = (Transform)hand.GetComponent(typeof(Transform));
-        if ((bool)target)
+        if (target)
             if (smooth)
             {   
                 

@@ -18,7 +18,7 @@ public class Lookat : MonoBehaviour
     /// With target unassigned, Unity's LookAt throws every frame instead of leaving the rotation as
     /// it is.
     /// </summary>
-    public virtual void Update() => ((Component)this).transform.LookAt(this.target);
+    public virtual void Update() => transform.LookAt(this.target);
 
     public virtual void Main()
     {

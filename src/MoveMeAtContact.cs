@@ -11,7 +11,7 @@ public class MoveMeAtContact : MonoBehaviour
     public virtual void Update()
     {
         // Polled every frame, so the object goes the first frame the flag is set.
-        if (InstatiateLaatsteNest.heIsNear) UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) this).gameObject);
+        if (InstatiateLaatsteNest.heIsNear) UnityEngine.Object.Destroy(gameObject);
     }
 
     public virtual void Main()

@@ -21,44 +21,44 @@ public class NewSpinner : MonoBehaviour
     {
         // Starts fully transparent so it can fade in later.
         float a = 0;
-        UnityEngine.Color b = ((Component) this).renderer.material.color;
+        UnityEngine.Color b = renderer.material.color;
         float g;
         b.a = g = a;
         UnityEngine.Color r;
-        ((Component) this).renderer.material.color = r = b;
+        renderer.material.color = r = b;
     }
 
     public virtual void Update()
     {
-        myScale = ((Component) this).transform.localScale.y;
+        myScale = transform.localScale.y;
         float a;
         UnityEngine.Color b;
         float g;
         UnityEngine.Color r;
         if (Spinner.letsGo)
-            if (!(((Component) this).renderer.material.color.a >= 1f) && Spinner.theSphereIsHere)
+            if (!(renderer.material.color.a >= 1f) && Spinner.theSphereIsHere)
             {
                 // Fades in by 0.001 per frame, about 1000 frames from 0 to full, and stops once
                 // alpha reaches 1.
-                a = ((Component) this).renderer.material.color.a + 0.001f;
-                b = ((Component) this).renderer.material.color;
+                a = renderer.material.color.a + 0.001f;
+                b = renderer.material.color;
                 float z;
                 b.a = z = a;
                 UnityEngine.Color @as;
-                ((Component) this).renderer.material.color = @as = b;
+                renderer.material.color = @as = b;
             }
-        ((Component) this).transform.Rotate((float) 0, UnityEngine.Time.deltaTime * NewSpinnerB.speed, (float) 0);
+        transform.Rotate(0, UnityEngine.Time.deltaTime * NewSpinnerB.speed, 0);
         // Nothing here clears this flag. Each frame it starts another ImReady and fades out by
         // 0.01, about 100 frames from full.
         if (NewSpinnerB.imReady)
         {
             StartCoroutine_Auto(ImReady());
-            g = ((Component) this).renderer.material.color.a - 0.01f;
-            r = ((Component) this).renderer.material.color;
+            g = renderer.material.color.a - 0.01f;
+            r = renderer.material.color;
             float @do;
             r.a = @do = g;
             UnityEngine.Color go;
-            ((Component) this).renderer.material.color = go = r;
+            renderer.material.color = go = r;
         }
     }
 
@@ -68,10 +68,10 @@ public class NewSpinner : MonoBehaviour
         // Each run adds 0.001 to the y scale read in Update, then applies that value to all three
         // axes.
         if (!(myScale <= 0)) myScale += 0.001f;
-        ((Component) this).transform.localScale = new UnityEngine.Vector3(myScale, myScale, myScale);
+        transform.localScale = new UnityEngine.Vector3(myScale, myScale, myScale);
         noMore = true;
-        yield return new WaitForSeconds((float) 8);
-        UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) this).gameObject);
+        yield return new WaitForSeconds(8);
+        UnityEngine.Object.Destroy(gameObject);
     }
 
     public virtual void Main()

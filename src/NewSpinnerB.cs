@@ -34,11 +34,11 @@ public class NewSpinnerB : MonoBehaviour
     public virtual void Start()
     {
         float a = 0;
-        UnityEngine.Color b = ((Component) this).renderer.material.color;
+        UnityEngine.Color b = renderer.material.color;
         float g;
         b.a = g = a;
         UnityEngine.Color r;
-        ((Component) this).renderer.material.color = r = b;
+        renderer.material.color = r = b;
         speedAmount = 40f;
     }
 
@@ -54,7 +54,7 @@ public class NewSpinnerB : MonoBehaviour
             if (!(scale <= 0)) scale -= 0.001f;
         }
         dislpay = speed;
-        dist = UnityEngine.Vector3.Distance(playerDist.position, ((Component) this).transform.position);
+        dist = UnityEngine.Vector3.Distance(playerDist.position, transform.position);
         // Spinner.imReady and imOn keep the three click branches apart. The starting branch comes
         // last so its click adds no speedAmount here.
         if (!(dist >= 10) && UnityEngine.Input.GetButtonDown("Fire1") && !Spinner.imReady && imOn)

@@ -18,16 +18,16 @@ public class NewSpinnerC : MonoBehaviour
     {
         // Mirrors the shared NewSpinnerB.scale. The y scale stays 0, so only the width follows it.
         myScale = NewSpinnerB.scale;
-        ((Component) this).transform.localScale = new UnityEngine.Vector3(myScale, (float) 0, myScale);
+        transform.localScale = new UnityEngine.Vector3(myScale, 0, myScale);
         // Fades by 0.01 per frame once NewSpinnerB.imReady is set.
         if (NewSpinnerB.imReady)
         {
-            float a = ((Component) this).renderer.material.color.a - 0.01f;
-            UnityEngine.Color b = ((Component) this).renderer.material.color;
+            float a = renderer.material.color.a - 0.01f;
+            UnityEngine.Color b = renderer.material.color;
             float r;
             b.a = r = a;
             UnityEngine.Color t;
-            ((Component) this).renderer.material.color = t = b;
+            renderer.material.color = t = b;
         }
     }
 

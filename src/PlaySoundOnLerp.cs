@@ -24,7 +24,7 @@ public class PlaySoundOnLerp : MonoBehaviour
     {
         GameObject[] lerpObjects = GameObject.FindGameObjectsWithTag("Lerpz");
         float closestDistance = float.PositiveInfinity;
-        Vector3 position = ((Component)this).transform.position;
+        Vector3 position = transform.position;
         for (int index = 0; index < lerpObjects.Length; index++)
         {
             Vector3 offset = lerpObjects[index].transform.position - position;

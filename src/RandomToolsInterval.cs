@@ -21,14 +21,14 @@ public class RandomToolsInterval : MonoBehaviour
         // The integer overload excludes the upper bound, so the wait is 10 to 14 seconds despite
         // the coroutine's name.
         this.rangeRandom = UnityEngine.Random.Range(10, 15);
-        ((Component)this).audio.clip = this.hitteSounds[UnityEngine.Random.Range(0, this.hitteSounds.Length)];
-        ((Component)this).audio.Play();
+        audio.clip = this.hitteSounds[UnityEngine.Random.Range(0, this.hitteSounds.Length)];
+        audio.Play();
         this.StartCoroutine_Auto(this.WaitForSevenSeconds());
     }
 
     public virtual IEnumerator WaitForSevenSeconds()
     {
-        yield return (object)new WaitForSeconds(this.rangeRandom);
+        yield return new WaitForSeconds(this.rangeRandom);
         // Re-arms the next random clip; if the object is disabled mid-wait, play stays false.
         this.play = true;
     }

@@ -26,14 +26,14 @@ public class ResponsBos1 : MonoBehaviour
         // play admits only the first click. Later turns come from ResponsBos12, closing the ring.
         if (UnityEngine.Input.GetButtonDown("Fire1") && play && !(CountingTrees.counter >= 1) && NewSpinnerB1.imReady1)
         {
-            ((Component) this).audio.clip = pianoSounds[UnityEngine.Random.Range(0, ((Array) pianoSounds).Length)];
+            audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
             StartCoroutine_Auto(PlayMeLater());
             play = false;
             StartCoroutine_Auto(Check());
         }
         if (UnityEngine.Input.GetButtonDown("Fire1") && ResponsBos12.iHavePLayed12 && !(CountingTrees.counter >= 1) && NewSpinnerB1.imReady1)
         {
-            ((Component) this).audio.clip = pianoSounds[UnityEngine.Random.Range(0, ((Array) pianoSounds).Length)];
+            audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
             StartCoroutine_Auto(PlayMeLater());
             StartCoroutine_Auto(Check());
         }
@@ -41,8 +41,8 @@ public class ResponsBos1 : MonoBehaviour
 
     public virtual System.Collections.IEnumerator PlayMeLater()
     {
-        yield return new WaitForSeconds((float) 1);
-        ((Component) this).audio.Play();
+        yield return new WaitForSeconds(1);
+        audio.Play();
     }
 
     public virtual System.Collections.IEnumerator Check()

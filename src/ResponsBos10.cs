@@ -23,7 +23,7 @@ public class ResponsBos10 : MonoBehaviour
         // The turn passes from ResponsBos9, and CountingTrees.counter must still be below 1.
         if (UnityEngine.Input.GetButtonDown("Fire1") && ResponsBos9.iHavePLayed9 && !(CountingTrees.counter >= 1) && NewSpinnerB1.imReady1)
         {
-            ((Component) this).audio.clip = pianoSounds[UnityEngine.Random.Range(0, ((Array) pianoSounds).Length)];
+            audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
             StartCoroutine_Auto(PlayMeLater());
             StartCoroutine_Auto(Check());
         }
@@ -32,8 +32,8 @@ public class ResponsBos10 : MonoBehaviour
     public virtual System.Collections.IEnumerator PlayMeLater()
     {
         // The clip is chosen at click time, and this only delays playback by one second.
-        yield return new WaitForSeconds((float) 1);
-        ((Component) this).audio.Play();
+        yield return new WaitForSeconds(1);
+        audio.Play();
     }
 
     public virtual System.Collections.IEnumerator Check()

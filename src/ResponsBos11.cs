@@ -24,7 +24,7 @@ public class ResponsBos11 : MonoBehaviour
         // Follows ResponsBos10, and NewSpinnerB1.imReady1 must be set before any note plays.
         if (UnityEngine.Input.GetButtonDown("Fire1") && ResponsBos10.iHavePLayed10 && !(CountingTrees.counter >= 1) && NewSpinnerB1.imReady1)
         {
-            ((Component) this).audio.clip = pianoSounds[UnityEngine.Random.Range(0, ((Array) pianoSounds).Length)];
+            audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
             StartCoroutine_Auto(PlayMeLater());
             StartCoroutine_Auto(Check());
         }
@@ -32,8 +32,8 @@ public class ResponsBos11 : MonoBehaviour
 
     public virtual System.Collections.IEnumerator PlayMeLater()
     {
-        yield return new WaitForSeconds((float) 1);
-        ((Component) this).audio.Play();
+        yield return new WaitForSeconds(1);
+        audio.Play();
     }
 
     public virtual System.Collections.IEnumerator Check()

@@ -23,7 +23,7 @@ public class ResponsBos12 : MonoBehaviour
         // The last link before ResponsBos1 picks the turn back up through iHavePLayed12.
         if (UnityEngine.Input.GetButtonDown("Fire1") && ResponsBos11.iHavePLayed11 && !(CountingTrees.counter >= 1) && NewSpinnerB1.imReady1)
         {
-            ((Component) this).audio.clip = pianoSounds[UnityEngine.Random.Range(0, ((Array) pianoSounds).Length)];
+            audio.clip = pianoSounds[UnityEngine.Random.Range(0, pianoSounds.Length)];
             // Only the playback waits one second. The turn moves on the next frame.
             StartCoroutine_Auto(PlayMeLater());
             StartCoroutine_Auto(Check());
@@ -32,8 +32,8 @@ public class ResponsBos12 : MonoBehaviour
 
     public virtual System.Collections.IEnumerator PlayMeLater()
     {
-        yield return new WaitForSeconds((float) 1);
-        ((Component) this).audio.Play();
+        yield return new WaitForSeconds(1);
+        audio.Play();
     }
 
     public virtual System.Collections.IEnumerator Check()

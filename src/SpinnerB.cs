@@ -51,17 +51,17 @@ public class SpinnerB : MonoBehaviour
         dist = Vector3.Distance(playerDist.position, transform.position);
         // Distances are in world units: within 25 the spinner switches on, within 15 it sets up,
         // and within 20 after Spinner is ready it scales.
-        if ((double)dist < 15 && !Spinner.imReady && imOn)
+        if (dist < 15 && !Spinner.imReady && imOn)
         {
             up = true;
         }
-        if ((double)dist < 20 && Spinner.imReady)
+        if (dist < 20 && Spinner.imReady)
         {
             // A new coroutine starts on every frame this holds, so scaleMe stays true while the
             // player is within range.
             StartCoroutine(ScaleMeUp());
         }
-        if ((double)dist < 25 && ShowMe00.youCanSpinMe && !imOn)
+        if (dist < 25 && ShowMe00.youCanSpinMe && !imOn)
         {
             Spinner.noMoreBounce = true;
             imOn = true;

@@ -45,7 +45,7 @@ public class GeluidUitfaden_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)mijnGeluid)
+		if (mijnGeluid)
 		{
 			yield return new WaitForSeconds(2);
 			int i = 1;

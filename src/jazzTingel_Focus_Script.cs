@@ -62,7 +62,7 @@ public class JazzTingel_Focus_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)jazzTingelFocus)
+		if (jazzTingelFocus)
 		{
 			yield return new WaitForSeconds(2);
 			int i = 1;

@@ -57,7 +57,7 @@ public class JazzTingel_UitFocus_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)deUitfocusJazzTingel)
+		if (deUitfocusJazzTingel)
 		{
 			yield return new WaitForSeconds(1);
 			int i = 1;

@@ -62,7 +62,7 @@ public class Kraangeluid_Focus_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)kraanGeluidFocus)
+		if (kraanGeluidFocus)
 		{
 			yield return new WaitForSeconds(2);
 			int i = 1;

@@ -54,7 +54,7 @@ public class Kraangeluid_UitFocus_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)kraanGeluidUitFocus)
+		if (kraanGeluidUitFocus)
 		{
 			yield return new WaitForSeconds(1);
 			int i = 1;

@@ -56,7 +56,7 @@ public class Platenspeler_UitFocus_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)plaatUitFocus)
+		if (plaatUitFocus)
 		{
 			yield return new WaitForSeconds(1);
 			int i = 1;

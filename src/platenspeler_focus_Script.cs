@@ -62,7 +62,7 @@ public class Platenspeler_Focus_Script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)platenSpelerFocus)
+		if (platenSpelerFocus)
 		{
 			yield return new WaitForSeconds(2);
 			int i = 1;

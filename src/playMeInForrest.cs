@@ -62,7 +62,7 @@ public class PlayMeInForrest : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FadeOutSound()
 	{
-		if ((bool)playMyAudio)
+		if (playMyAudio)
 		{
 			int i = 99;
 			while (i > 0)
@@ -77,7 +77,7 @@ public class PlayMeInForrest : MonoBehaviour
 
 	public virtual IEnumerator FadeInSound()
 	{
-		if ((bool)playMyAudio)
+		if (playMyAudio)
 		{
 			int i = 1;
 			while (i < 99)
