@@ -20,32 +20,23 @@ public class NewSpinner : MonoBehaviour
     public virtual void Start()
     {
         // Starts fully transparent so it can fade in later.
-        float a = 0;
-        UnityEngine.Color b = renderer.material.color;
-        float g;
-        b.a = g = a;
-        UnityEngine.Color r;
-        renderer.material.color = r = b;
+        UnityEngine.Color startColor = renderer.material.color;
+        startColor.a = 0;
+        renderer.material.color = startColor;
     }
 
     public virtual void Update()
     {
         myScale = transform.localScale.y;
-        float a;
-        UnityEngine.Color b;
-        float g;
-        UnityEngine.Color r;
         if (Spinner.letsGo)
             if (!(renderer.material.color.a >= 1f) && Spinner.theSphereIsHere)
             {
                 // Fades in by 0.001 per frame, about 1000 frames from 0 to full, and stops once
                 // alpha reaches 1.
-                a = renderer.material.color.a + 0.001f;
-                b = renderer.material.color;
-                float z;
-                b.a = z = a;
-                UnityEngine.Color @as;
-                renderer.material.color = @as = b;
+                float alpha = renderer.material.color.a + 0.001f;
+                UnityEngine.Color color = renderer.material.color;
+                color.a = alpha;
+                renderer.material.color = color;
             }
         transform.Rotate(0, UnityEngine.Time.deltaTime * NewSpinnerB.speed, 0);
         // Nothing here clears this flag. Each frame it starts another ImReady and fades out by
@@ -53,12 +44,10 @@ public class NewSpinner : MonoBehaviour
         if (NewSpinnerB.imReady)
         {
             StartCoroutine_Auto(ImReady());
-            g = renderer.material.color.a - 0.01f;
-            r = renderer.material.color;
-            float @do;
-            r.a = @do = g;
-            UnityEngine.Color go;
-            renderer.material.color = go = r;
+            float alpha = renderer.material.color.a - 0.01f;
+            UnityEngine.Color color = renderer.material.color;
+            color.a = alpha;
+            renderer.material.color = color;
         }
     }
 

@@ -33,12 +33,9 @@ public class NewSpinnerB : MonoBehaviour
 
     public virtual void Start()
     {
-        float a = 0;
-        UnityEngine.Color b = renderer.material.color;
-        float g;
-        b.a = g = a;
-        UnityEngine.Color r;
-        renderer.material.color = r = b;
+        UnityEngine.Color startColor = renderer.material.color;
+        startColor.a = 0;
+        renderer.material.color = startColor;
         speedAmount = 40f;
     }
 

@@ -22,12 +22,10 @@ public class NewSpinnerC : MonoBehaviour
         // Fades by 0.01 per frame once NewSpinnerB.imReady is set.
         if (NewSpinnerB.imReady)
         {
-            float a = renderer.material.color.a - 0.01f;
-            UnityEngine.Color b = renderer.material.color;
-            float r;
-            b.a = r = a;
-            UnityEngine.Color t;
-            renderer.material.color = t = b;
+            float alpha = renderer.material.color.a - 0.01f;
+            UnityEngine.Color color = renderer.material.color;
+            color.a = alpha;
+            renderer.material.color = color;
         }
     }
 
