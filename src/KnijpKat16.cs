@@ -1,6 +1,4 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class KnijpKat16 : MonoBehaviour
@@ -11,9 +9,8 @@ public class KnijpKat16 : MonoBehaviour
 
     public virtual void Update()
     {
-        // Once the indusReady property on NewSpinnerB1 reads true, this object is destroyed; it is
-        // fetched by name at runtime, so a rename there breaks only at runtime.
-        if (RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(typeof(NewSpinnerB1), "indusReady")))
+        // Once the indusReady property on NewSpinnerB1 reads true, this object is destroyed.
+        if (NewSpinnerB1.indusReady)
             Object.Destroy(gameObject);
         // Fades in by 0.01 per frame while the spinner is above 450 and below 0.8 volume; any
         // other frame fades out, so the rate depends on frame rate.

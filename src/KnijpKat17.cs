@@ -1,6 +1,4 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class KnijpKat17 : MonoBehaviour
@@ -11,7 +9,7 @@ public class KnijpKat17 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(typeof(NewSpinnerB1), "indusReady")))
+        if (NewSpinnerB1.indusReady)
             Object.Destroy(gameObject);
         // Caps at 0.4 and stays silent once CountingTrees.counter reaches 1; unlike KnijpKat16
         // there is no fade-out branch, so volume holds when conditions fail.

@@ -10,7 +10,7 @@ public class WayPointLoper : MonoBehaviour
     public float speed = 3;
     public int currentWaypoint;
     public bool loop = true;
-    public object test;
+    public bool test;
     
     void Update()
     {
@@ -29,7 +29,7 @@ public class WayPointLoper : MonoBehaviour
             {
                 test = true;
                 speed = 0;
-                if (Boo.Lang.Runtime.RuntimeServices.ToBool(test))
+                if (test)
                 {
                     StartCoroutine(WaitOneSecond());
                     currentWaypoint++;
@@ -41,7 +41,7 @@ public class WayPointLoper : MonoBehaviour
             }
             else
             {
-                if (!Boo.Lang.Runtime.RuntimeServices.ToBool(test))
+                if (!test)
                 {
                     // Float range, so speed is a new random value between 1.5 and 2 each frame
                     // while walking.

@@ -12,7 +12,7 @@ public class WaypointLoperPuzzel : MonoBehaviour
     public float speed = 3;
     public int currentWaypoint;
     public bool loop = true;
-    public object test;
+    public bool test;
 
     void Update()
     {
@@ -34,7 +34,7 @@ public class WaypointLoperPuzzel : MonoBehaviour
                 print("magniute");
                 speed = 0;
                 // test was just set true, so this branch always runs here.
-                if (Boo.Lang.Runtime.RuntimeServices.ToBool(test))
+                if (test)
                 {
                     StartCoroutine(WaitThreeSeconds());
                     // Index advances every frame while inside the radius, not once per arrival.
@@ -49,14 +49,14 @@ public class WaypointLoperPuzzel : MonoBehaviour
             {
                 // Resumes only after the pause coroutine clears test and the player is over 3
                 // units away.
-                if (!Boo.Lang.Runtime.RuntimeServices.ToBool(test) && dist > 3.0)
+                if (!test && dist > 3.0)
                 {
                     // Random.Range with ints excludes the max, so arguments are given high then
                     // low.
                     speed = Random.Range(14, 10);
                     StartCoroutine(RotateTowards());
                 }
-                if (!Boo.Lang.Runtime.RuntimeServices.ToBool(test) && dist < 3.0 && Input.GetButton("Fire1"))
+                if (!test && dist < 3.0 && Input.GetButton("Fire1"))
                     speed = 0;
             }
 
