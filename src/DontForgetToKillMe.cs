@@ -20,9 +20,9 @@ public class DontForgetToKillMe : MonoBehaviour
     public virtual void Update()
     {
         // Above counter 45 a coroutine starts every frame. The first one destroys this object
-        // thirty seconds later, not ten.
+        // thirty seconds later.
         if (CountingTrees.counter > 45)
-            StartCoroutine_Auto(KillMeInTenSeconds());
+            StartCoroutine_Auto(KillMeInThirtySeconds());
 
     }
 
@@ -32,7 +32,7 @@ public class DontForgetToKillMe : MonoBehaviour
     //------------------end_main_functions-------------------//
     //------------------custom_functions-------------------//
 
-    public virtual IEnumerator KillMeInTenSeconds()
+    public virtual IEnumerator KillMeInThirtySeconds()
     {
         yield return new WaitForSeconds(30);
         Destroy(gameObject);

@@ -17,7 +17,7 @@ public class EmitParticles2 : MonoBehaviour {
 		// This starts a new coroutine every frame while the count exceeds 45, so imGood becomes
 		// true 16 seconds after the first such frame.
 		if (CountingTrees.counter > 45) {
-			StartCoroutine(WaitForFifteenSeconds());
+			StartCoroutine(WaitForSixteenSeconds());
 		}
 		if (Input.GetButtonDown("Fire1") && dist >= 5 &&done==false && imGood) {
 			StartCoroutine(OneBurst());
@@ -38,7 +38,7 @@ public class EmitParticles2 : MonoBehaviour {
 		yield return new WaitForSeconds(0.2f);
 		particleEmitter.emit = false;
 	}
-	public virtual IEnumerator WaitForFifteenSeconds() {
+	public virtual IEnumerator WaitForSixteenSeconds() {
 		yield return new WaitForSeconds(16);
 		imGood = true;
 	}

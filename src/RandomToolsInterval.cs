@@ -18,15 +18,14 @@ public class RandomToolsInterval : MonoBehaviour
         if (!NewSpinnerB2.imReady2 || !this.play)
             return;
         this.play = false;
-        // The integer overload excludes the upper bound, so the wait is 10 to 14 seconds despite
-        // the coroutine's name.
+        // The integer overload excludes the upper bound, so the wait is 10 to 14 seconds.
         this.rangeRandom = UnityEngine.Random.Range(10, 15);
         audio.clip = this.hitteSounds[UnityEngine.Random.Range(0, this.hitteSounds.Length)];
         audio.Play();
-        this.StartCoroutine_Auto(this.WaitForSevenSeconds());
+        this.StartCoroutine_Auto(this.WaitForRandomSeconds());
     }
 
-    public virtual IEnumerator WaitForSevenSeconds()
+    public virtual IEnumerator WaitForRandomSeconds()
     {
         yield return new WaitForSeconds(this.rangeRandom);
         // Re-arms the next random clip; if the object is disabled mid-wait, play stays false.

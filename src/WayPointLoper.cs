@@ -31,7 +31,7 @@ public class WayPointLoper : MonoBehaviour
                 speed = 0;
                 if (test)
                 {
-                    StartCoroutine(WaitOneSecond());
+                    StartCoroutine(WaitOneFrame());
                     currentWaypoint++;
                 }
 
@@ -67,7 +67,7 @@ public class WayPointLoper : MonoBehaviour
         }
 
     }
-    IEnumerator WaitOneSecond()
+    IEnumerator WaitOneFrame()
     {
 
         // Waits zero seconds, so the pause lasts only until the next frame.
