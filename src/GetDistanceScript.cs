@@ -54,23 +54,20 @@ public class GetDistanceScript : MonoBehaviour
 	/// </summary>
 	public virtual GameObject FindClosestAudio()
 	{
-		GameObject[] gos = null;
-		gos = GameObject.FindGameObjectsWithTag("Audio");
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Audio");
 		float distance = Mathf.Infinity;
 		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
-		int i = 0;
-		GameObject[] candidates = gos;
-		for (int count = candidates.Length; i < count; i++)
+		for (int i = 0; i < gos.Length; i++)
 		{
-			diff = candidates[i].transform.position - position;
+			diff = gos[i].transform.position - position;
 			curDistance = diff.sqrMagnitude;
 			if (curDistance >= distance)
 			{
 				continue;
 			}
-			closest = candidates[i];
+			closest = gos[i];
 			distance = curDistance;
 		}
 		return closest;
